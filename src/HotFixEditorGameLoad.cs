@@ -1,0 +1,23 @@
+using System.Collections;
+using System.IO;
+using UnityEngine;
+
+public class HotFixEditorGameLoad : GameLoadBase
+{
+    public override IEnumerator LoadAssembly()
+    {
+        Debug.Log("### HotFixEditorGameLoad.LoadAssembly");
+        yield return new WaitForEndOfFrame();
+
+        var streamHotFixDll = new FileStream(_hotfixdllPath, FileMode.Open);
+        byte[] dllBuffer = new byte[streamHotFixDll.Length];
+        streamHotFixDll.Read(dllBuffer, 0, (int)streamHotFixDll.Length);
+
+
+        var streamHotFixPdb = new FileStream(_hotfixpdbPath, FileMode.Open);
+        byte[] bdbBuffer = new byte[streamHotFixPdb.Length];
+        streamHotFixPdb.Read(bdbBuffer, 0, (int)streamHotFixPdb.Length);
+
+        LoadILRuntime(dllBuffer, bdbBuffer);
+    }
+}
