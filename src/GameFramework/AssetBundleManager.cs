@@ -1,0 +1,11 @@
+namespace GameFramework
+{
+    using UnityEngine;
+
+    /// <summary>
+    /// Loads asset bundles and runs load tasks.
+    /// </summary>
+    public class AssetBundleManager : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for UnityEngine's rendering classes (engine stand-in, see README.md): they keep the
+// values set on them and draw nothing.
+namespace UnityEngine
+{
+    public class Texture : Object
+    {
+        public virtual int width { get; set; }
+        public virtual int height { get; set; }
+    }
+
+    public class RenderTexture : Texture
+    {
+        public RenderTexture(int width, int height, int depth)
+        {
+            this.width = width;
+            this.height = height;
+            this.depth = depth;
+        }
+
+        public int depth { get; set; }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// A new player for each test: no objects, time at zero, the editor platform, an empty folder
+/// for the player's paths, and the log kept.
+/// </summary>
+public abstract class EngineTest : IDisposable
+{
+    protected readonly List<string> Log = new List<string>();
+
+    protected EngineTest()
+    {
+        EngineLoop.Reset();
+        Application.root = Path.Combine(Path.GetTempPath(), "player-test-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Application.dataPath);
+        Application.platform = RuntimePlatform.LinuxEditor;
+        Application.isEditor = true;
+        Debug.isDebugBuild = true;
+        PlayerPrefs.DeleteAll();
+        Application.logMessageReceived += OnLog;
+    }
+
+    void OnLog(string condition, string stackTrace, LogType type)
+    {
+        Log.Add(condition);
+    }
+
+    /// <summary>Puts the hot-update build where the loaders read it.</summary>
+    protected static void InstallHotFix()
+    {
+        string dir = Application.streamingAssetsPath + "/dll";
+        Directory.CreateDirectory(dir);
+        foreach (string ext in new[] { ".dll", ".pdb" })
+            File.Copy(AppContext.BaseDirectory + "player/Data/StreamingAssets/dll/hotfix" + ext, dir + "/hotfix" + ext, true);
+    }
+
+    public virtual void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        EngineLoop.Reset();
+    }
+}
