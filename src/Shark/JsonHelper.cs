@@ -26,7 +26,7 @@ namespace Shark
 		}
 		public static object FromJson(Type type, string str)
 		{
-			var result = JsonMapper.ToObject(type, str);
+			var result = JsonMapper.ToObject(str, type);
 
 			ISupportInitialize initializable = result as ISupportInitialize;
 			if (initializable != null)
