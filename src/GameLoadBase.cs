@@ -10,6 +10,13 @@ public class GameLoadBase : MonoBehaviour
     protected string _hotfixdllPath;
     protected string _hotfixpdbPath;
 
+    void Awake()
+    {
+        // The receivers of native messages, which native code reaches by these names.
+        new GameObject("UnityInvoke").AddComponent<UnityInvoke>();
+        new GameObject("UnityPlayerInvoke").AddComponent<UnityPlayerInvoke>();
+    }
+
     IEnumerator Start()
     {
         _hotfixdllPath = Application.streamingAssetsPath + "/dll/hotfix.dll";

@@ -9,4 +9,12 @@ public static class GameStatics
     {
         Debug.Log("[BingoReport] " + strLog);
     }
+
+    /// <summary>
+    /// Reports a step of the device's activation; 100 is the activate-game step.
+    /// </summary>
+    public static void DeviceActivationMonitor(int nStep)
+    {
+        BingoReportLog("device activation step:" + nStep);
+    }
 }

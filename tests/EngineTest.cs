@@ -22,7 +22,10 @@ public abstract class EngineTest : IDisposable
         Application.platform = RuntimePlatform.LinuxEditor;
         Application.isEditor = true;
         Debug.isDebugBuild = true;
+        Application.productName = "";
         PlayerPrefs.DeleteAll();
+        AndroidJavaObject.Answers.Clear();
+        AndroidJavaObject.Calls.Clear();
         Application.logMessageReceived += OnLog;
     }
 

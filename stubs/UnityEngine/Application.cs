@@ -44,6 +44,7 @@ namespace UnityEngine
         public static RuntimePlatform platform = RuntimePlatform.LinuxEditor;
         public static bool isEditor = true;
         public static string version = "1.0.0";
+        public static string productName = "";
 
         public static event LogCallback logMessageReceived;
 
