@@ -12,6 +12,7 @@ public class GameLoadBase : MonoBehaviour
 
     void Awake()
     {
+        new GameObject("StartCoroutineManager").AddComponent<StartCoroutineManager>();
         // The receivers of native messages, which native code reaches by these names.
         new GameObject("UnityInvoke").AddComponent<UnityInvoke>();
         new GameObject("UnityPlayerInvoke").AddComponent<UnityPlayerInvoke>();

@@ -29,7 +29,7 @@ public abstract class EngineTest : IDisposable
         Application.logMessageReceived += OnLog;
     }
 
-    void OnLog(string condition, string stackTrace, LogType type)
+    void OnLog(string condition, string stackTrace, UnityEngine.LogType type)
     {
         Log.Add(condition);
     }
@@ -41,6 +41,18 @@ public abstract class EngineTest : IDisposable
         Directory.CreateDirectory(dir);
         foreach (string ext in new[] { ".dll", ".pdb" })
             File.Copy(AppContext.BaseDirectory + "player/Data/StreamingAssets/dll/hotfix" + ext, dir + "/hotfix" + ext, true);
+    }
+
+    /// <summary>Runs frames, in real time, until done() holds or the seconds pass.</summary>
+    protected static bool RunUntil(Func<bool> done, float seconds)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!done() && DateTime.Now < end)
+        {
+            EngineLoop.Step();
+            System.Threading.Thread.Sleep(2);
+        }
+        return done();
     }
 
     public virtual void Dispose()

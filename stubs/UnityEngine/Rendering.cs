@@ -8,6 +8,15 @@ namespace UnityEngine
         public virtual int height { get; set; }
     }
 
+    public class Texture2D : Texture
+    {
+        public Texture2D(int width, int height)
+        {
+            this.width = width;
+            this.height = height;
+        }
+    }
+
     public class RenderTexture : Texture
     {
         public RenderTexture(int width, int height, int depth)
