@@ -28,7 +28,7 @@ public class Ghost : MonoBehaviour
             Material mat = isConatinsGhost(render);
             if (mat)
             {
-                mats.Add(mat);
+                this.mats.Add(mat);
                 continue;
             }
 

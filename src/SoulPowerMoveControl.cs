@@ -243,7 +243,7 @@ public class SoulPowerMoveControl : MonoBehaviour
         var index = 0;
         if (nPoint > 4)
         {
-            index = 24 + (nFloor + 1) + (nPoint - 4);
+            index = 24 + nFloor * 2 + (nPoint - 4);
         }
         else
         {

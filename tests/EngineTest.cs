@@ -23,6 +23,8 @@ public abstract class EngineTest : IDisposable
         Application.isEditor = true;
         Debug.isDebugBuild = true;
         Application.productName = "";
+        Screen.width = 1920;
+        Screen.height = 1080;
         PlayerPrefs.DeleteAll();
         AndroidJavaObject.Answers.Clear();
         AndroidJavaObject.Calls.Clear();
@@ -53,6 +55,24 @@ public abstract class EngineTest : IDisposable
             System.Threading.Thread.Sleep(2);
         }
         return done();
+    }
+
+    /// <summary>An inactive object with the components, so their fields can be set before Awake.</summary>
+    protected static GameObject Inactive(string name, Transform parent = null)
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        if (parent != null)
+            go.transform.SetParent(parent, false);
+        return go;
+    }
+
+    /// <summary>A child object of the parent.</summary>
+    protected static GameObject Child(Transform parent, string name)
+    {
+        var go = new GameObject(name);
+        go.transform.SetParent(parent, false);
+        return go;
     }
 
     public virtual void Dispose()

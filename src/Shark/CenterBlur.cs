@@ -125,7 +125,7 @@ namespace Shark
 
 				// Clamp at 0 and mark the effect finished, so RenderImage falls back to a plain
 				// copy.
-				if (m_fSampleStrength < 0.0f)
+				if (m_fSampleStrength <= 0.0f)
 				{
 					m_fSampleStrength = 0.0f;
 					IsPlaying = false;

@@ -121,7 +121,7 @@ namespace Shark
 				// Half speed: with speed 10, a 2.8 peak takes 0.28 s to rise and 0.56 s to fall.
 				m_fSampleStrength -= Time.deltaTime * m_fBlurSpeed / 2f;
 
-				if (m_fSampleStrength < 0.0f)
+				if (m_fSampleStrength <= 0.0f)
 				{
 					m_fSampleStrength = 0.0f;
 					IsPlaying = false;

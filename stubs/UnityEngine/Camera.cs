@@ -105,6 +105,20 @@ namespace UnityEngine
             return ViewportToWorldPoint(new Vector3(position.x / pixelWidth, position.y / pixelHeight, position.z));
         }
 
+        // Each enabled camera hands its picture to the image effects on its object, as the engine does.
+        internal static void RenderAll()
+        {
+            foreach (Camera cam in Object.FindObjectsOfType<Camera>())
+            {
+                RenderTexture source = new RenderTexture(cam.pixelWidth, cam.pixelHeight, 24);
+                foreach (MonoBehaviour mb in cam.GetComponents<MonoBehaviour>())
+                {
+                    if (mb.isActiveAndEnabled && mb.m_Started)
+                        mb.Call("OnRenderImage", source, cam.targetTexture);
+                }
+            }
+        }
+
         public Ray ScreenPointToRay(Vector3 position)
         {
             Vector3 near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));

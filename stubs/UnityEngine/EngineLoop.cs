@@ -1,6 +1,7 @@
 // The engine stand-in's frame step (not Unity API; see README.md). One Step is one frame of the
-// player: pending Start calls, FixedUpdate, Update, Invoke, coroutines, LateUpdate, end-of-frame
-// coroutines and timed Destroy, with Time advanced by FrameTime.
+// player: pending Start calls, FixedUpdate, Update, Invoke, coroutines, LateUpdate, the cameras'
+// image effects (OnRenderImage), end-of-frame coroutines and timed Destroy, with Time advanced
+// by FrameTime.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -43,6 +44,7 @@ namespace UnityEngine
             RunInvokes();
             RunCoroutines(false);
             Send("LateUpdate");
+            Camera.RenderAll();
             RunCoroutines(true);
             RunDestroys();
         }
@@ -89,6 +91,9 @@ namespace UnityEngine
             s_Invokes.Clear();
             s_Destroys.Clear();
             Time.Reset();
+            Graphics.Blits.Clear();
+            Gizmos.Cubes.Clear();
+            Resources.Assets.Clear();
         }
 
         static List<MonoBehaviour> Behaviours()

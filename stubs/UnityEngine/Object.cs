@@ -78,9 +78,7 @@ namespace UnityEngine
             Component comp = original as Component;
             if (go == null && comp == null)
             {
-                Object copy = (Object)original.MemberwiseClone();
-                copy.m_Destroyed = false;
-                typeof(Object).GetField("m_InstanceID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(copy, s_NextId++);
+                Object copy = original.CloneAsset();
                 copy.name = original.name + "(Clone)";
                 return copy;
             }
@@ -145,6 +143,8 @@ namespace UnityEngine
                 }
             }
         }
+
+        internal virtual Object CloneAsset() { return CloneShallow(); }
 
         internal Object CloneShallow()
         {

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// A lantern glow, shown only in the High and Medium effect modes.
+/// </summary>
+public class DengLongGlow : MonoBehaviour
+{
+    void Awake()
+    {
+        EffectSettingManager.Instance.AddDengLongGlow(this);
+    }
+
+    void OnDestroy()
+    {
+        EffectSettingManager.Instance.RemoveDengLongGlow(this);
+    }
+}
