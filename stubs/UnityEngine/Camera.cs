@@ -18,6 +18,7 @@ namespace UnityEngine
         /// <summary>Settable by a host or test, as the device's screen.</summary>
         public static int width = 1920;
         public static int height = 1080;
+        public static float dpi = 96f;
     }
 
     public struct Ray

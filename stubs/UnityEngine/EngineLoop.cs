@@ -47,6 +47,7 @@ namespace UnityEngine
             Camera.RenderAll();
             RunCoroutines(true);
             RunDestroys();
+            Input.EndFrame();
         }
 
         /// <summary>Runs frames.</summary>
@@ -91,6 +92,7 @@ namespace UnityEngine
             s_Invokes.Clear();
             s_Destroys.Clear();
             Time.Reset();
+            Input.Reset();
             Graphics.Blits.Clear();
             Gizmos.Cubes.Clear();
             Resources.Assets.Clear();

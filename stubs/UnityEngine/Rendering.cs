@@ -70,6 +70,14 @@ namespace UnityEngine
         public static void ReleaseTemporary(RenderTexture temp) { temp.Release(); }
     }
 
+    public class Font : Object
+    {
+    }
+
+    public class RuntimeAnimatorController : Object
+    {
+    }
+
     public class Shader : Object
     {
         public static Shader Find(string name) { return new Shader { name = name }; }
