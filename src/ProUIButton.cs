@@ -621,6 +621,7 @@ public class ProUIButton : UIWidgetContainer
 		}
 		if (this.isEnabled)
 		{
+			ProUIButton.m_fLastClickTime = Time.time;
 			// current is static and stays set while handlers run, so a click raised on any button
 			// from inside a handler is skipped. If a handler throws, current stays set and every
 			// later click is skipped too.

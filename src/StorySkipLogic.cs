@@ -1,4 +1,3 @@
-using GfxLogicBrige;
 using UnityEngine;
 
 public class StorySkipLogic : MonoBehaviour
@@ -25,12 +24,12 @@ public class StorySkipLogic : MonoBehaviour
     //剧情跳过按钮
     public void OnSkipStoryClick()
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_SkipStory);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_SkipStory);
     }
 
     //回音跳过按钮
     public void OnSkipEchoClick()
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_SkipEcho, gameObject, label);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_SkipEcho, gameObject, label);
     }
 }

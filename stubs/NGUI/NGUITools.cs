@@ -5,6 +5,11 @@ public static class NGUITools
 {
     public static Vector2 screenSize { get { return new Vector2(Screen.width, Screen.height); } }
 
+    /// <summary>Marks an object changed for the editor; nothing to do outside it.</summary>
+    public static void SetDirty(Object obj, string undoName)
+    {
+    }
+
     /// <summary>The component on the object or the nearest parent that has one.</summary>
     public static T FindInParents<T>(GameObject go) where T : Component
     {

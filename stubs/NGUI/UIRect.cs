@@ -45,6 +45,13 @@ public class UIWidget : UIRect
         }
     }
 
+    /// <summary>Puts the widget on whole pixels.</summary>
+    public virtual void MakePixelPerfect()
+    {
+        Vector3 p = transform.localPosition;
+        transform.localPosition = new Vector3(Mathf.Round(p.x), Mathf.Round(p.y), Mathf.Round(p.z));
+    }
+
     void SetSize(int w, int h)
     {
         if (w == m_Width && h == m_Height)
@@ -59,6 +66,11 @@ public class UIWidget : UIRect
 public class UILabel : UIWidget
 {
     public string text = "";
+}
+
+public class UI2DSprite : UIWidget
+{
+    public Sprite sprite2D;
 }
 
 public class UIDrawCall
@@ -91,6 +103,8 @@ public class UIPanel : UIRect
             return m_Alpha * (parent != null ? parent.finalAlpha : 1f);
         }
     }
+
+    public Transform cachedTransform { get { return transform; } }
 
     public bool hasClipping { get { return clipping == UIDrawCall.Clipping.SoftClip || clipping == UIDrawCall.Clipping.TextureMask; } }
 

@@ -20,6 +20,11 @@ namespace UnityEngine
         internal abstract float Intersect(Vector3 origin, Vector3 direction);
     }
 
+    public class Collider2D : Component
+    {
+        public bool enabled { get; set; } = true;
+    }
+
     public class BoxCollider : Collider
     {
         public Vector3 center { get; set; }
