@@ -13,6 +13,7 @@ public class GameLoadBase : MonoBehaviour
     void Awake()
     {
         new GameObject("StartCoroutineManager").AddComponent<StartCoroutineManager>();
+        GfxLogicBrige.Instance.ABManager = new GameObject("AssetBundleManager").AddComponent<GameFramework.AssetBundleManager>();
         // The receivers of native messages, which native code reaches by these names.
         new GameObject("UnityInvoke").AddComponent<UnityInvoke>();
         new GameObject("UnityPlayerInvoke").AddComponent<UnityPlayerInvoke>();

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 
@@ -8,14 +9,28 @@ using UnityEngine;
 /// </summary>
 public static class Program
 {
+    /// <summary>
+    /// No argument starts as the editor does (EditorGameLoad); "android" as the device build does
+    /// (AndroidGameLoad, the hot update packed in an asset bundle).
+    /// </summary>
     public static int Main(string[] args)
     {
+        string start = args.Length > 0 ? args[0] : "editor";
         Application.root = AppContext.BaseDirectory + "player";
-        Application.platform = RuntimePlatform.LinuxEditor;
-        Application.isEditor = true;
-
         GameObject loader = new GameObject("GameLoad");
-        loader.AddComponent<EditorGameLoad>();
+        if (start == "android")
+        {
+            Application.platform = RuntimePlatform.Android;
+            Application.isEditor = false;
+            AndroidPackage.InstallHotFix(File.ReadAllBytes(Application.streamingAssetsPath + "/dll/hotfix.dll"));
+            loader.AddComponent<AndroidGameLoad>();
+        }
+        else
+        {
+            Application.platform = RuntimePlatform.LinuxEditor;
+            Application.isEditor = true;
+            loader.AddComponent<EditorGameLoad>();
+        }
 
         bool started = EngineLoop.RunUntil(HotFixLoaded, 100);
         EngineLoop.Step();

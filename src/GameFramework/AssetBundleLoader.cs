@@ -1,7 +1,42 @@
 namespace GameFramework
 {
+    using System.Collections;
     using System.Security.Cryptography;
     using UnityEngine;
+
+    /// <summary>
+    /// Loads one bundle, after the bundles it depends on, and tells onComplete.
+    /// </summary>
+    public class AssetBundleLoader
+    {
+        public string bundleName;
+        public AssetBundleData bundleData;
+        public AssetBundleInfo bundleInfo;
+        public AssetBundleManager.LoaderCompleteHandler onComplete;
+
+        public IEnumerator Load(AssetBundleManager manager)
+        {
+            foreach (string strDepend in bundleData.dependencies)
+            {
+                yield return manager.LoadBundle(strDepend);
+            }
+
+            AssetBundleCreateRequest request = AssetBundle.LoadFromFileAsync(manager.GetBundlePath(bundleData.fullNameWithHash));
+            yield return request;
+
+            if (request.assetBundle != null)
+            {
+                bundleInfo = new AssetBundleInfo();
+                bundleInfo.bundleName = bundleName;
+                bundleInfo.data = bundleData;
+                bundleInfo.bundle = request.assetBundle;
+            }
+            if (onComplete != null)
+            {
+                onComplete(this);
+            }
+        }
+    }
 
     public class AssetBundleData
     {

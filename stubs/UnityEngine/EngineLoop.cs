@@ -96,6 +96,7 @@ namespace UnityEngine
             Graphics.Blits.Clear();
             Gizmos.Cubes.Clear();
             Resources.Assets.Clear();
+            AssetBundle.s_Loaded.Clear();
         }
 
         static List<MonoBehaviour> Behaviours()

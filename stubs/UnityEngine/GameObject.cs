@@ -11,6 +11,7 @@ namespace UnityEngine
         internal readonly List<Component> m_Components = new List<Component>();
         bool m_ActiveSelf = true;
         bool m_Building;
+        internal bool m_DontDestroyOnLoad;
 
         public int layer;
         public string tag = "Untagged";
@@ -24,6 +25,16 @@ namespace UnityEngine
             Transform t = new Transform();
             t.m_GameObject = this;
             m_Components.Add(t);
+        }
+
+        // An asset's object (a loaded prefab): out of the scene, so nothing updates or finds it,
+        // and its components don't wake until it is instantiated.
+        internal static GameObject CreateAsset(string name)
+        {
+            GameObject go = new GameObject(name);
+            s_All.Remove(go);
+            go.m_Building = true;
+            return go;
         }
 
         public GameObject(string name, params Type[] components) : this(name)
