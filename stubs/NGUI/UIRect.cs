@@ -132,6 +132,11 @@ public class UISprite : UIWidget
     public string spriteName;
 }
 
+public class UISlider : UIWidget
+{
+    public float value;
+}
+
 public class UITexture : UIWidget
 {
     public Texture mainTexture;

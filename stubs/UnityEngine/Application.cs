@@ -48,12 +48,49 @@ namespace UnityEngine
 
         public static event LogCallback logMessageReceived;
 
+        /// <summary>Asked before quitting; any handler answering false keeps the application running.</summary>
+        public static event Func<bool> wantsToQuit;
+
+        /// <summary>Stand-in only: whether the application has quit.</summary>
+        public static bool hasQuit { get; internal set; }
+
+        public static void Quit()
+        {
+            Func<bool> ask = wantsToQuit;
+            if (ask != null)
+            {
+                foreach (Func<bool> handler in ask.GetInvocationList())
+                {
+                    if (!handler())
+                        return;
+                }
+            }
+            hasQuit = true;
+            EngineLoop.SendToAll("OnApplicationQuit");
+        }
+
         internal static void Log(string condition, string stackTrace, LogType type)
         {
             LogCallback cb = logMessageReceived;
             if (cb != null)
                 cb(condition, stackTrace, type);
         }
+    }
+
+    public enum BatteryStatus
+    {
+        Unknown,
+        Charging,
+        Discharging,
+        NotCharging,
+        Full
+    }
+
+    public static class SystemInfo
+    {
+        /// <summary>Settable by a host or test, as the device's battery.</summary>
+        public static float batteryLevel = -1f;
+        public static BatteryStatus batteryStatus = BatteryStatus.Unknown;
     }
 
     public static class Debug

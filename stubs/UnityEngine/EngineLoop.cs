@@ -72,10 +72,15 @@ namespace UnityEngine
         /// <summary>The application loses (true) or regains (false) focus, as on a device.</summary>
         public static void SetApplicationPause(bool paused)
         {
+            SendToAll("OnApplicationPause", paused);
+        }
+
+        internal static void SendToAll(string message, params object[] args)
+        {
             foreach (MonoBehaviour mb in Behaviours())
             {
                 if (mb.isActiveAndEnabled && !mb.m_Destroyed)
-                    mb.Call("OnApplicationPause", paused);
+                    mb.Call(message, args);
             }
         }
 

@@ -1,0 +1,31 @@
+using System;
+using System.Reflection;
+
+using ILRuntime.CLR.Method;
+using ILRuntime.CLR.Utils;
+using ILRuntime.Other;
+using ILRuntime.Runtime.Enviorment;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+
+namespace ILRuntime.Runtime.Generated
+{
+    unsafe partial class UnityEngine_Rendering_PostProcessing_ParameterOverride_1_Single_Binding
+    {
+        static StackObject* CopyToStack_value_0(ref object o, ILIntepreter __intp, StackObject* __ret, UncheckedList<object> __mStack)
+        {
+            var result_of_this_method = ((global::UnityEngine.Rendering.PostProcessing.ParameterOverride<float>)o).value;
+            __ret->ObjectType = ObjectTypes.Float;
+            *(float*)&__ret->Value = result_of_this_method;
+            return __ret + 1;
+        }
+
+        static StackObject* AssignFromStack_value_0(ref object o, ILIntepreter __intp, StackObject* ptr_of_this_method, UncheckedList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            System.Single @value = *(float*)&ptr_of_this_method->Value;
+            ((global::UnityEngine.Rendering.PostProcessing.ParameterOverride<float>)o).value = @value;
+            return ptr_of_this_method;
+        }
+    }
+}
