@@ -1,4 +1,5 @@
 using System.Collections;
+using System.IO;
 using UnityEngine;
 
 /// <summary>
@@ -35,5 +36,22 @@ public class GameLoadBase : MonoBehaviour
     public virtual IEnumerator LoadAssembly()
     {
         yield break;
+    }
+
+    /// <summary>
+    /// Runs the hot update in an ILRuntime domain: loads the dll (with its pdb when there is one),
+    /// registers the adaptors, delegate convertors and bindings, then calls HotFixStart.Start.
+    /// </summary>
+    public void LoadILRuntime(byte[] dll, byte[] pdb)
+    {
+        ILRuntime.Runtime.Enviorment.AppDomain appdomain = new ILRuntime.Runtime.Enviorment.AppDomain();
+        appdomain.LoadAssembly(new MemoryStream(dll), pdb != null ? new MemoryStream(pdb) : null);
+        appdomain.RegisterCrossBindingAdaptor(new ICompareAdapter());
+        appdomain.RegisterCrossBindingAdaptor(new ILRunTimeTypeICompareAdapter());
+        DelegateConvertorGen.Reg(appdomain);
+        FunctionDelegateGen.Reg(appdomain);
+        ILRuntime.Runtime.Generated.CLRBindings.Initialize(appdomain);
+        GfxLogicBrige.Instance.appDomain = appdomain;
+        appdomain.Invoke("HotFixStart", "Start", null, null);
     }
 }

@@ -10,20 +10,30 @@ using UnityEngine;
 public static class Program
 {
     /// <summary>
-    /// No argument starts as the editor does (EditorGameLoad); "android" as the device build does
-    /// (AndroidGameLoad, the hot update packed in an asset bundle).
+    /// No argument starts as the editor does (EditorGameLoad); "ilruntime" as the editor does in an
+    /// ILRuntime domain (HotFixEditorGameLoad); "android" and "ios" as the device builds do
+    /// (AndroidGameLoad, iOSGameLoad), with the hot update packed in an asset bundle.
     /// </summary>
     public static int Main(string[] args)
     {
         string start = args.Length > 0 ? args[0] : "editor";
         Application.root = AppContext.BaseDirectory + "player";
         GameObject loader = new GameObject("GameLoad");
-        if (start == "android")
+        if (start == "android" || start == "ios")
         {
-            Application.platform = RuntimePlatform.Android;
+            Application.platform = start == "ios" ? RuntimePlatform.IPhonePlayer : RuntimePlatform.Android;
             Application.isEditor = false;
             AndroidPackage.InstallHotFix(File.ReadAllBytes(Application.streamingAssetsPath + "/dll/hotfix.dll"));
-            loader.AddComponent<AndroidGameLoad>();
+            if (start == "ios")
+                loader.AddComponent<iOSGameLoad>();
+            else
+                loader.AddComponent<AndroidGameLoad>();
+        }
+        else if (start == "ilruntime")
+        {
+            Application.platform = RuntimePlatform.LinuxEditor;
+            Application.isEditor = true;
+            loader.AddComponent<HotFixEditorGameLoad>();
         }
         else
         {

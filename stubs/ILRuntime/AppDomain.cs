@@ -121,12 +121,20 @@ namespace ILRuntime.Runtime.Enviorment
             return Invoke(m_LoadedTypes[type].GetMethod(method, p.Length), instance, p);
         }
 
+        // A script object as script code sees it: the hot-update object behind a wrapper or adaptor.
+        static object ScriptObject(object o)
+        {
+            if (o is CrossBindingAdaptorType)
+                o = ((CrossBindingAdaptorType)o).ILInstance;
+            return o is ILTypeInstance ? ((ILTypeInstance)o).Instance : o;
+        }
+
         /// <summary>Runs the method: through its registered redirection when it has one, else by reflection.</summary>
         public unsafe object Invoke(IMethod m, object instance, params object[] p)
         {
             System.Reflection.MethodBase def = m.Definition;
-            object target = instance is ILTypeInstance ? ((ILTypeInstance)instance).Instance : instance;
-            object[] args = (p ?? new object[0]).Select(a => a is ILTypeInstance ? ((ILTypeInstance)a).Instance : a).ToArray();
+            object target = ScriptObject(instance);
+            object[] args = (p ?? new object[0]).Select(ScriptObject).ToArray();
             bool isCtor = def is ConstructorInfo;
             CLRRedirectionDelegate redirect;
             if (RedirectMap.TryGetValue(def, out redirect))

@@ -6,6 +6,7 @@ using UnityEngine;
 public class EventDelegate
 {
     public delegate void Callback();
+    public delegate void CallbackWithGO(GameObject go);
 
     readonly Callback m_Callback;
 
@@ -44,6 +45,8 @@ public class BetterList<T>
 /// <summary>Moves a panel toward a target over frames, shifting its clip offset with it.</summary>
 public class SpringPanel : MonoBehaviour
 {
+    public delegate void OnFinished();
+
     public Vector3 target;
     public float strength = 10f;
 

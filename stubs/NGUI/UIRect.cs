@@ -86,6 +86,8 @@ public class UIDrawCall
 
 public class UIPanel : UIRect
 {
+    public delegate void OnClippingMoved(UIPanel panel);
+
     float m_Alpha = 1f;
     public int depth;
     public UIDrawCall.Clipping clipping = UIDrawCall.Clipping.None;

@@ -10,6 +10,8 @@ public static class RealTime
 
 public abstract class UITweener : MonoBehaviour
 {
+    public delegate void TweenCallback(object obj);
+
     public float duration = 1f;
     public bool ignoreTimeScale = true;
     float m_Elapsed;

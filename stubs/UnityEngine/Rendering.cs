@@ -70,6 +70,10 @@ namespace UnityEngine
         public static void ReleaseTemporary(RenderTexture temp) { temp.Release(); }
     }
 
+    public class AnimationClip : Object
+    {
+    }
+
     public class Sprite : Object
     {
     }

@@ -1,0 +1,6 @@
+/// <summary>
+/// A sound clip a SoundLoadtask hands back.
+/// </summary>
+public class SoundClip
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Texture loading: the callback that the hot update hands in.
+/// </summary>
+public class TexutrueLoadTask
+{
+    public delegate void OnTexutrueLoad();
+}
