@@ -141,5 +141,4 @@ public class UISlider : UIWidget
 
 public class UITexture : UIWidget
 {
-    public Texture mainTexture;
 }

@@ -166,9 +166,6 @@ namespace UnityEngine
             string v;
             return Values.TryGetValue(key, out v) ? v : defaultValue;
         }
-        public static void SetString(string key, string value) { Values[key] = value; }
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { Values.Remove(key); }
 
         /// <summary>Forgets every value; a host or test also drops what the file holds by saving after.</summary>
         public static void DeleteAll() { s_Values = new Dictionary<string, string>(); }

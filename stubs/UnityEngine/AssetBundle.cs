@@ -84,11 +84,6 @@ namespace UnityEngine
             return bytes == null ? null : new TextAsset(bytes) { name = name };
         }
 
-        public string[] GetAllScenePaths()
-        {
-            return m_Entries.Keys.Where(k => k.EndsWith(".unity")).ToArray();
-        }
-
         public void Unload(bool unloadAllLoadedObjects)
         {
             s_Loaded.Remove(this);

@@ -1,5 +1,5 @@
 // The engine stand-in's frame step (not Unity API; see README.md). One Step is one frame of the
-// player: pending Start calls, FixedUpdate, Update, Invoke, coroutines, LateUpdate, the cameras'
+// player: pending Start calls, FixedUpdate, Update, coroutines, LateUpdate, the cameras'
 // image effects (OnRenderImage), end-of-frame coroutines and timed Destroy, with Time advanced
 // by FrameTime.
 using System;
@@ -10,16 +10,7 @@ namespace UnityEngine
 {
     public static class EngineLoop
     {
-        class Invocation
-        {
-            public MonoBehaviour owner;
-            public string method;
-            public float time;
-            public float repeat;
-        }
-
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
-        static readonly List<Invocation> s_Invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
 
         /// <summary>Seconds of game time one Step takes.</summary>
@@ -41,7 +32,6 @@ namespace UnityEngine
             }
             Send("FixedUpdate");
             Send("Update");
-            RunInvokes();
             RunCoroutines(false);
             Send("LateUpdate");
             Camera.RenderAll();
@@ -94,7 +84,6 @@ namespace UnityEngine
             }
             GameObject.s_All.Clear();
             s_Coroutines.Clear();
-            s_Invokes.Clear();
             s_Destroys.Clear();
             Time.Reset();
             Input.Reset();
@@ -181,11 +170,6 @@ namespace UnityEngine
                 {
                     co.m_ResumeTime = Time.time + ((WaitForSeconds)cur).m_Seconds;
                 }
-                else if (cur is WaitForSecondsRealtime)
-                {
-                    co.m_ResumeTime = Time.realtimeSinceStartup + ((WaitForSecondsRealtime)cur).m_Seconds;
-                    co.m_Realtime = true;
-                }
                 else if (cur is Coroutine || cur is AsyncOperation)
                 {
                     co.m_WaitFor = cur;
@@ -199,7 +183,7 @@ namespace UnityEngine
         {
             if (co.m_EndOfFrame != endOfFrame || Time.frameCount < co.m_ResumeFrame)
                 return false;
-            if (co.m_ResumeTime >= 0f && (co.m_Realtime ? Time.realtimeSinceStartup : Time.time) < co.m_ResumeTime)
+            if (co.m_ResumeTime >= 0f && Time.time < co.m_ResumeTime)
                 return false;
             if (co.m_WaitFor is Coroutine && !((Coroutine)co.m_WaitFor).m_Done)
                 return false;
@@ -225,52 +209,12 @@ namespace UnityEngine
             s_Coroutines.RemoveAll(c => c.m_Done);
         }
 
-        internal static void StopCoroutine(Coroutine co)
-        {
-            if (co != null)
-                co.m_Done = true;
-        }
-
-        internal static void StopCoroutines(MonoBehaviour owner, IEnumerator routine)
+        internal static void StopCoroutines(MonoBehaviour owner)
         {
             foreach (Coroutine co in s_Coroutines)
             {
-                if (co.m_Owner == owner && (routine == null || co.m_Stack.Contains(routine)))
+                if (co.m_Owner == owner)
                     co.m_Done = true;
-            }
-        }
-
-        internal static void AddInvoke(MonoBehaviour owner, string method, float delay, float repeat)
-        {
-            s_Invokes.Add(new Invocation { owner = owner, method = method, time = Time.time + delay, repeat = repeat });
-        }
-
-        internal static void CancelInvoke(MonoBehaviour owner, string method)
-        {
-            s_Invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return s_Invokes.Exists(i => i.owner == owner && i.method == method);
-        }
-
-        static void RunInvokes()
-        {
-            foreach (Invocation inv in s_Invokes.ToArray())
-            {
-                if (!inv.owner)
-                {
-                    s_Invokes.Remove(inv);
-                    continue;
-                }
-                if (Time.time < inv.time || !inv.owner.isActiveAndEnabled)
-                    continue;
-                if (inv.repeat > 0f)
-                    inv.time += inv.repeat;
-                else
-                    s_Invokes.Remove(inv);
-                inv.owner.Call(inv.method);
             }
         }
 
@@ -297,10 +241,7 @@ namespace UnityEngine
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup { get; private set; }
         public static float fixedTime { get; private set; }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
 
@@ -310,14 +251,12 @@ namespace UnityEngine
             unscaledDeltaTime = frame;
             deltaTime = frame * timeScale;
             time += deltaTime;
-            unscaledTime += frame;
-            realtimeSinceStartup += frame;
             fixedTime += deltaTime;
         }
 
         internal static void Reset()
         {
-            deltaTime = unscaledDeltaTime = time = unscaledTime = realtimeSinceStartup = fixedTime = 0f;
+            deltaTime = unscaledDeltaTime = time = fixedTime = 0f;
             frameCount = 0;
             timeScale = 1f;
         }

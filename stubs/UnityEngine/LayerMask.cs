@@ -45,7 +45,6 @@ namespace UnityEngine
         }
 
         public static int NameToLayer(string layerName) { return Array.IndexOf(Names, layerName); }
-        public static string LayerToName(int layer) { return Names[layer] ?? ""; }
 
         public static int GetMask(params string[] layerNames)
         {

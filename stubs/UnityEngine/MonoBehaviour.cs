@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.MonoBehaviour (engine stand-in, see README.md): messages reached by
-// name through reflection, private methods included, as Unity does; coroutines and Invoke.
+// name through reflection, private methods included, as Unity does; coroutines.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -24,7 +24,7 @@ namespace UnityEngine
 
         internal override void EngineDestroy()
         {
-            EngineLoop.StopCoroutines(this, null);
+            EngineLoop.StopCoroutines(this);
             Call("OnDestroy");
         }
 
@@ -72,8 +72,6 @@ namespace UnityEngine
             }
         }
 
-        internal bool HasMessage(string name) { return FindMethod(GetType(), name, 0) != null; }
-
         internal bool Receive(string name, object value)
         {
             MethodInfo m1 = FindMethod(GetType(), name, 1);
@@ -100,19 +98,7 @@ namespace UnityEngine
             return EngineLoop.Start(this, routine);
         }
 
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Call(methodName)); }
 
-        public void StopCoroutine(Coroutine routine) { EngineLoop.StopCoroutine(routine); }
-        public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutines(this, routine); }
-        public void StopAllCoroutines() { EngineLoop.StopCoroutines(this, null); }
-
-        public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineLoop.AddInvoke(this, methodName, time, repeatRate); }
-        public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
-        public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
-        public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class YieldInstruction
@@ -127,15 +113,10 @@ namespace UnityEngine
         internal int m_ResumeFrame;
         internal bool m_EndOfFrame;
         internal float m_ResumeTime = -1f;
-        internal bool m_Realtime;
         internal object m_WaitFor;
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction
-    {
-    }
-
-    public sealed class WaitForFixedUpdate : YieldInstruction
     {
     }
 
@@ -145,18 +126,11 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { m_Seconds = seconds; }
     }
 
-    public class WaitForSecondsRealtime
-    {
-        internal readonly float m_Seconds;
-        public WaitForSecondsRealtime(float time) { m_Seconds = time; }
-    }
-
     public class AsyncOperation : YieldInstruction
     {
         internal Func<bool> m_IsDone = () => true;
         internal float m_Progress;
         public bool isDone { get { return m_IsDone(); } }
         public float progress { get { return isDone ? 1f : m_Progress; } }
-        public bool allowSceneActivation { get; set; }
     }
 }

@@ -15,7 +15,6 @@ namespace UnityEngine
 
         public virtual string name { get; set; }
 
-        public int GetInstanceID() { return m_InstanceID; }
 
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed; }
 
@@ -187,11 +186,5 @@ namespace UnityEngine
     {
         RequireReceiver,
         DontRequireReceiver
-    }
-
-    public enum Space
-    {
-        World,
-        Self
     }
 }

@@ -164,7 +164,6 @@ namespace UnityEngine
             set { m_Materials = (Material[])value.Clone(); }
         }
 
-        public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
 
         public Material material
         {
@@ -177,7 +176,6 @@ namespace UnityEngine
             }
         }
 
-        public Material sharedMaterial { get { return material; } set { material = value; } }
 
         public void GetPropertyBlock(MaterialPropertyBlock properties)
         {
@@ -278,7 +276,6 @@ namespace UnityEngine
         }
 
         public MainModule main { get { return new MainModule(this); } }
-        public int particleCount { get { return m_Particles.Length; } }
 
         public int GetParticles(Particle[] particles)
         {
