@@ -152,20 +152,6 @@ namespace UnityEngine
             return Values.TryGetValue(key, out v) && int.TryParse(v, out i) ? i : defaultValue;
         }
         public static void SetInt(string key, int value) { Values[key] = value.ToString(); }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue)
-        {
-            string v;
-            float f;
-            return Values.TryGetValue(key, out v) && float.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out f) ? f : defaultValue;
-        }
-        public static void SetFloat(string key, float value) { Values[key] = value.ToString("R", System.Globalization.CultureInfo.InvariantCulture); }
-        public static string GetString(string key) { return GetString(key, ""); }
-        public static string GetString(string key, string defaultValue)
-        {
-            string v;
-            return Values.TryGetValue(key, out v) ? v : defaultValue;
-        }
 
         /// <summary>Forgets every value; a host or test also drops what the file holds by saving after.</summary>
         public static void DeleteAll() { s_Values = new Dictionary<string, string>(); }
