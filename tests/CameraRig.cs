@@ -23,12 +23,7 @@ public abstract class CameraRig : EngineTest
         MainCamera = cameraObj.AddComponent<Camera>();
         cameraObj.AddComponent<CameraEffectManager>();
 
-        GameObject uiCameraObj = new GameObject("UI Camera");
-        uiCameraObj.transform.position = new Vector3(0, 0, -10);
-        Camera uiCamera = uiCameraObj.AddComponent<Camera>();
-        uiCamera.orthographic = true;
-        uiCamera.orthographicSize = Screen.height / 2f;
-        uiCameraObj.AddComponent<UICamera>();
+        NewUICamera();
 
         GameObject ground = new GameObject("ground");
         ground.layer = BGGameConst.LAY_IDX_Terrain;

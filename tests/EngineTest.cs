@@ -67,6 +67,17 @@ public abstract class EngineTest : IDisposable
         return go;
     }
 
+    /// <summary>The UI's camera: orthographic, one world unit a pixel, looking at z = 0.</summary>
+    protected static void NewUICamera()
+    {
+        GameObject go = new GameObject("UI Camera");
+        go.transform.position = new Vector3(0, 0, -10);
+        Camera camera = go.AddComponent<Camera>();
+        camera.orthographic = true;
+        camera.orthographicSize = Screen.height / 2f;
+        go.AddComponent<UICamera>();
+    }
+
     /// <summary>A child object of the parent.</summary>
     protected static GameObject Child(Transform parent, string name)
     {

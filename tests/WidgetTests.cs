@@ -15,12 +15,7 @@ public class ButtonTests : EngineTest
     {
         typeof(ProUIButton).GetField("m_fLastClickTime", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, -10f);
         UICamera.currentScheme = UICamera.ControlScheme.Touch;
-        GameObject uiCamera = new GameObject("UI Camera");
-        uiCamera.transform.position = new Vector3(0, 0, -10);
-        Camera camera = uiCamera.AddComponent<Camera>();
-        camera.orthographic = true;
-        camera.orthographicSize = Screen.height / 2f;
-        uiCamera.AddComponent<UICamera>();
+        NewUICamera();
 
         GameObject go = Inactive("button");
         m_Sprite = go.AddComponent<UISprite>();
