@@ -21,6 +21,7 @@ public class AspectRatioController : MonoBehaviour
     void Awake()
     {
         Inst = this;
+        DontDestroyOnLoad(gameObject);
         Application.wantsToQuit += OnWantsToQuit;
     }
 

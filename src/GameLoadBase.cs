@@ -15,6 +15,7 @@ public class GameLoadBase : MonoBehaviour
     {
         new GameObject("StartCoroutineManager").AddComponent<StartCoroutineManager>();
         GfxLogicBrige.Instance.ABManager = new GameObject("AssetBundleManager").AddComponent<GameFramework.AssetBundleManager>();
+        new GameObject("AspectRatioController").AddComponent<AspectRatioController>();
         // The receivers of native messages, which native code reaches by these names.
         new GameObject("UnityInvoke").AddComponent<UnityInvoke>();
         new GameObject("UnityPlayerInvoke").AddComponent<UnityPlayerInvoke>();

@@ -31,4 +31,15 @@ public class StartTests : EngineTest
         EngineLoop.Run(5);
         Assert.Contains(Log, line => line.StartsWith("System.IO.") && line.Contains("hotfix.dll"));
     }
+
+    [Fact]
+    public void TheStartGuardsQuitting()
+    {
+        new GameObject("GameLoad").AddComponent<GameLoadBase>();
+        int asked = 0;
+        AspectRatioController.Inst.QuitBackCall = () => asked++;
+        Application.Quit();
+        Assert.Equal(1, asked);
+        Assert.False(Application.hasQuit);
+    }
 }

@@ -91,6 +91,7 @@ namespace UnityEngine
             Gizmos.Cubes.Clear();
             Resources.Assets.Clear();
             AssetBundle.s_Loaded.Clear();
+            Application.hasQuit = false;
         }
 
         static List<MonoBehaviour> Behaviours()
