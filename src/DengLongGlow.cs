@@ -8,6 +8,8 @@ public class DengLongGlow : MonoBehaviour
     void Awake()
     {
         EffectSettingManager.Instance.AddDengLongGlow(this);
+        EffectMode mode = EffectSettingManager.Instance.CurrentSetting;
+        gameObject.SetActive(mode == EffectMode.High || mode == EffectMode.Medium);
     }
 
     void OnDestroy()

@@ -45,6 +45,7 @@ public class QualityTierTests : EngineTest
         Assert.True(m_Medium.activeSelf);
         collection.gameObject.SetActive(true);
         Assert.False(m_Medium.activeSelf || m_High.activeSelf);
+        Assert.False(new GameObject("glow made while Low").AddComponent<DengLongGlow>().gameObject.activeSelf);
 
         collection.SetEffectSpeed(2f);
         Assert.Equal(2f, m_High.GetComponent<ParticleSystem>().main.simulationSpeed);
