@@ -23,6 +23,10 @@ public class CameraEffectManager : MonoBehaviour
     {
         if (m_BoxBlur == null)
         {
+            m_BoxBlur = GetComponent<ImageEffect_BlurAndHollow>();
+        }
+        if (m_BoxBlur == null)
+        {
             m_BoxBlur = gameObject.AddComponent<ImageEffect_BlurAndHollow>();
         }
         m_BoxBlur.m_nBlurStrength = nStrength;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// A scene as the game's holds it: the main camera with its effect holder, the UI camera, the
+/// A scene as the game's holds it: the main camera with its blur and effect holder, the UI camera, the
 /// main player on the ground with a navigation agent, and the follow camera, gesture handler and
 /// joystick that the hot update drives.
 /// </summary>
@@ -21,6 +21,9 @@ public abstract class CameraRig : EngineTest
         GameObject cameraObj = new GameObject("Main Camera");
         cameraObj.tag = "MainCamera";
         MainCamera = cameraObj.AddComponent<Camera>();
+        var blur = cameraObj.AddComponent<ImageEffect_BlurAndHollow>();
+        blur.shader = Shader.Find("BlurAndHollow");
+        blur.enabled = false;
         cameraObj.AddComponent<CameraEffectManager>();
 
         NewUICamera();

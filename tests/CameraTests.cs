@@ -146,6 +146,7 @@ public class FollowCameraTests : CameraRig
         Follow.SetChatInfo(2f, 1.5f, 1.4f, 7);
         Follow.SetModelObj(model);
         Assert.True(MainCamera.GetComponent<ImageEffect_BlurAndHollow>().enabled);
+        Assert.Single(MainCamera.gameObject.GetComponents<ImageEffect_BlurAndHollow>());
         Camera blurCamera = GameObject.Find("Blur_Camera").GetComponent<Camera>();
         Assert.Equal(1 << 28, blurCamera.cullingMask);
         Frames(1);
