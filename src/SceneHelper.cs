@@ -25,7 +25,10 @@ public class SceneHelper
 
     public SceneHelper()
     {
-        EnvUtils.IsUNITY_ANDROID();
+        if (EnvUtils.IsUNITY_ANDROID())
+        {
+            StartCoroutineManager.inst.StartCoroutine(LoadTexture());
+        }
     }
 
     /// <summary>

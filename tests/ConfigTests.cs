@@ -290,4 +290,22 @@ public class SceneTests : EngineTest
         Assert.Equal("City", helper.GetCurActiveScene().name);
         Assert.Equal(3, helper.GetCurActiveSceneIndex());
     }
+
+    [Fact]
+    public void SceneHelperLoadsTheLogoOnAndroidOnly()
+    {
+        byte[] png = new byte[33];
+        png[19] = 64;
+        png[23] = 32;
+        Directory.CreateDirectory(Application.streamingAssetsPath);
+        File.WriteAllBytes(Application.streamingAssetsPath + "/ixvivex_unity_logo.png", png);
+        new GameObject("GameLoad").AddComponent<GameLoadBase>();
+        var editorHelper = new SceneHelper();
+        Application.platform = RuntimePlatform.Android;
+        var androidHelper = new SceneHelper();
+        Assert.True(RunUntil(() => androidHelper.GetTexture() != null, 5f));
+        Assert.Equal(64, androidHelper.GetTexture().width);
+        Assert.Equal(32, androidHelper.GetTexture().height);
+        Assert.Null(editorHelper.GetTexture());
+    }
 }
