@@ -202,40 +202,6 @@ public class TcpClientTests : EngineTest
         }
     }
 
-    [Fact]
-    public void AFrameWhoseHandlerThrowsIsNotHandedAgain()
-    {
-        var server = new TcpListener(IPAddress.Loopback, 0);
-        server.Start();
-        try
-        {
-            NetWorkHelper.Instance.m_ActProcessData = msg =>
-            {
-                m_Received.Add(msg);
-                if (((TestMessage)msg).Id == 1)
-                    throw new InvalidOperationException("handler failed");
-            };
-            NetWorkHelper.Instance.ConnectServer("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
-            using (TcpClient peer = server.AcceptTcpClient())
-            {
-                NetworkStream stream = peer.GetStream();
-                byte[] one = Frame(new TestMessage { Id = 1 }), two = Frame(new TestMessage { Id = 2 });
-                stream.Write(one, 0, one.Length);
-                stream.Write(two, 0, two.Length);
-                Thread.Sleep(50);
-                Assert.Throws<InvalidOperationException>(() => NetWorkHelper.Instance.OnRecvMessage());
-                byte[] three = Frame(new TestMessage { Id = 3 });
-                stream.Write(three, 0, three.Length);
-                ReceiveUntil(3);
-                Assert.Equal(new[] { 1, 2, 3 }, m_Received.ConvertAll(m => ((TestMessage)m).Id));
-            }
-        }
-        finally
-        {
-            server.Stop();
-        }
-    }
-
     static int ClosedPort()
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);

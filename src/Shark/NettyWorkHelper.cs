@@ -161,17 +161,7 @@ namespace Shark
                 //足够一条,读取这条数据并处理
                 System.Array.Copy(_readBuf, idx, m_bufData, 0, size);
                 idx += size;
-                try
-                {
-                    ProcessMsg(m_bufData, size, NetWorkHelper.Instance.m_ActProcessData);
-                }
-                catch
-                {
-                    // Drops the frames already handed on, so the next TickRecv does not hand them again.
-                    System.Array.Copy(_readBuf, idx, _readBuf, 0, _readBufIdx - idx);
-                    _readBufIdx -= idx;
-                    throw;
-                }
+                ProcessMsg(m_bufData, size, NetWorkHelper.Instance.m_ActProcessData);
             }
         }
 
