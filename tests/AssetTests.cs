@@ -112,6 +112,19 @@ public class LoadTaskTests : EngineTest
     }
 
     [Fact]
+    public void TwoTasksOfOneBundleInOneFrameBothGetTheirAsset()
+    {
+        AssetBundleManager manager = StartWith(new KeyValuePair<string, byte[]>("ui/item.prefab", Lines("item:UISprite")));
+        var got = new List<GameObject>();
+        manager.AddLoadTask(new PrefabLoadTask("ui/item.prefab", (go, a, b, c) => got.Add(go), null, null, null, null));
+        manager.AddLoadTask(new PrefabLoadTask("ui/item.prefab", (go, a, b, c) => got.Add(go), null, null, null, null));
+        EngineLoop.Run(5);
+        Assert.Equal(2, got.Count);
+        Assert.NotSame(got[0], got[1]);
+        Assert.DoesNotContain(Log, line => line.Contains("already loaded") || line.Contains("can't load"));
+    }
+
+    [Fact]
     public void ASceneTaskLoadsTheSceneAndCallsBackWithItsName()
     {
         AssetBundleManager manager = StartWith(new KeyValuePair<string, byte[]>("scene/city.unity", Lines("CityRoot:BoxCollider", "CityRoot/Gate")));

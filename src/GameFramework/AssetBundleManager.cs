@@ -18,6 +18,7 @@ namespace GameFramework
         private AssetBundleDataReader m_DepInfoReader = new AssetBundleDataBinaryReader();
         private Dictionary<string, AssetBundleInfo> m_LoadedBundles = new Dictionary<string, AssetBundleInfo>();
         private Queue<LoadTaskBase> m_Tasks = new Queue<LoadTaskBase>();
+        private HashSet<string> m_LoadingBundles = new HashSet<string>();
 
         void Awake()
         {
@@ -84,13 +85,20 @@ namespace GameFramework
         {
             AssetBundleInfo info;
             AssetBundleData data;
+            // The engine opens a bundle file once, so a bundle that is loading is waited for.
+            while (m_LoadingBundles.Contains(strBundleName))
+            {
+                yield return null;
+            }
             if (!m_LoadedBundles.TryGetValue(strBundleName, out info) && m_DepInfoReader.infoMap.TryGetValue(strBundleName, out data))
             {
                 AssetBundleLoader loader = new AssetBundleLoader();
                 loader.bundleName = strBundleName;
                 loader.bundleData = data;
                 loader.onComplete = (done) => info = done.bundleInfo;
+                m_LoadingBundles.Add(strBundleName);
                 yield return loader.Load(this);
+                m_LoadingBundles.Remove(strBundleName);
                 if (info != null)
                 {
                     m_LoadedBundles[strBundleName] = info;

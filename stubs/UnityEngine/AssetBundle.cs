@@ -29,6 +29,7 @@ namespace UnityEngine
     {
         internal static readonly List<AssetBundle> s_Loaded = new List<AssetBundle>();
         readonly Dictionary<string, byte[]> m_Entries = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
+        string m_Path;
 
         public static AssetBundle LoadFromFile(string path)
         {
@@ -37,7 +38,13 @@ namespace UnityEngine
                 Debug.LogError("Unable to open archive file: " + path);
                 return null;
             }
-            var bundle = new AssetBundle { name = Path.GetFileName(path) };
+            // As the engine does, a bundle file that is loaded and not unloaded is not loaded again.
+            if (s_Loaded.Any(b => b.m_Path == Path.GetFullPath(path)))
+            {
+                Debug.LogError("The AssetBundle '" + path + "' is already loaded.");
+                return null;
+            }
+            var bundle = new AssetBundle { name = Path.GetFileName(path), m_Path = Path.GetFullPath(path) };
             using (ZipArchive zip = ZipFile.OpenRead(path))
             {
                 foreach (ZipArchiveEntry entry in zip.Entries)
