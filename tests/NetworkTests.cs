@@ -191,6 +191,25 @@ public class TcpClientTests : EngineTest
                 stream.Write(three, 0, three.Length);
                 ReceiveUntil(3);
                 Assert.Equal(new[] { 1, 2, 3 }, m_Received.ConvertAll(m => ((TestMessage)m).Id));
+
+                // ReceiveMessage handles what has arrived and leaves the connection open.
+                stream.Write(two, 0, two.Length);
+                NettyWorkHelper.Instance.tcpClient.ReceiveTimeout = 2000;
+                NettyWorkHelper.Instance.ReceiveMessage();
+                stream.Write(three, 0, three.Length);
+                ReceiveUntil(5);
+                Assert.Equal(new[] { 1, 2, 3, 2, 3 }, m_Received.ConvertAll(m => ((TestMessage)m).Id));
+
+                // More than 10000 frames in one read: each is handled once.
+                m_Received.Clear();
+                for (int i = 0; i <= 10000; i++)
+                    stream.Write(two, 0, two.Length);
+                Assert.True(SpinWait.SpinUntil(() => NettyWorkHelper.Instance.tcpClient.Available == 10001 * two.Length, 5000));
+                NetWorkHelper.Instance.OnRecvMessage();
+                stream.Write(three, 0, three.Length);
+                ReceiveUntil(10002);
+                Assert.Equal(10002, m_Received.Count);
+                Assert.Equal(3, ((TestMessage)m_Received[10001]).Id);
             }
             NetWorkHelper.Instance.CloseConnect();
             Assert.False(NetWorkHelper.Instance.IsConnected);

@@ -73,13 +73,10 @@ namespace Shark
 
         public void ReceiveMessage()
         {
-            StreamReader reader = new StreamReader(tcpClient.GetStream());
-            string s = reader.ReadToEnd();
-            byte[] byte_temp = new byte[1024 * 1000];
-            var msgObj = ProtoNetSerializeHelper.Decode(byte_temp, s.Length);
-            reader.Close();
-
-            NetWorkHelper.Instance.m_ActProcessData(msgObj);
+            // Waits for data, then handles each complete frame through SplitMsg, as TickRecv does.
+            NetworkStream networkStream = tcpClient.GetStream();
+            _readBufIdx += networkStream.Read(_readBuf, _readBufIdx, _readBuf.Length - _readBufIdx);
+            SplitMsg();
         }
 
         //处理protoBuf 数据
@@ -122,7 +119,7 @@ namespace Shark
         #region 拆协议包
         /// <summary>
         /// Handles every complete frame from the front of the buffer, at most 10000 per call.
-        /// Leftover bytes are moved to the front.
+        /// Leftover bytes, and frames beyond the 10000, are moved to the front.
         /// </summary>
         private void SplitMsg()
         {
@@ -163,6 +160,8 @@ namespace Shark
                 idx += size;
                 ProcessMsg(m_bufData, size, NetWorkHelper.Instance.m_ActProcessData);
             }
+            System.Array.Copy(_readBuf, idx, _readBuf, 0, _readBufIdx - idx);
+            _readBufIdx -= idx;
         }
 
         #region 读取1到5个字节的varint编码的数据
