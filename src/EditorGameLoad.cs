@@ -10,9 +10,12 @@ public class EditorGameLoad : GameLoadBase
     {
         Debug.Log("### EditorGameLoad。LoadAssembly");
         yield return new WaitForEndOfFrame();
-        FileStream streamHero3DLL = new FileStream(_hotfixdllPath, FileMode.Open);
-        byte[] buffer = new byte[streamHero3DLL.Length];
-        streamHero3DLL.Read(buffer, 0, (int)streamHero3DLL.Length);
+        byte[] buffer;
+        using (FileStream streamHero3DLL = new FileStream(_hotfixdllPath, FileMode.Open))
+        {
+            buffer = new byte[streamHero3DLL.Length];
+            streamHero3DLL.Read(buffer, 0, (int)streamHero3DLL.Length);
+        }
         var ass = Assembly.Load(buffer);
 
         var HotFixStartType = ass.GetType("HotFixStart");

@@ -9,14 +9,20 @@ public class HotFixEditorGameLoad : GameLoadBase
         Debug.Log("### HotFixEditorGameLoad.LoadAssembly");
         yield return new WaitForEndOfFrame();
 
-        var streamHotFixDll = new FileStream(_hotfixdllPath, FileMode.Open);
-        byte[] dllBuffer = new byte[streamHotFixDll.Length];
-        streamHotFixDll.Read(dllBuffer, 0, (int)streamHotFixDll.Length);
+        byte[] dllBuffer;
+        using (var streamHotFixDll = new FileStream(_hotfixdllPath, FileMode.Open))
+        {
+            dllBuffer = new byte[streamHotFixDll.Length];
+            streamHotFixDll.Read(dllBuffer, 0, (int)streamHotFixDll.Length);
+        }
 
 
-        var streamHotFixPdb = new FileStream(_hotfixpdbPath, FileMode.Open);
-        byte[] bdbBuffer = new byte[streamHotFixPdb.Length];
-        streamHotFixPdb.Read(bdbBuffer, 0, (int)streamHotFixPdb.Length);
+        byte[] bdbBuffer;
+        using (var streamHotFixPdb = new FileStream(_hotfixpdbPath, FileMode.Open))
+        {
+            bdbBuffer = new byte[streamHotFixPdb.Length];
+            streamHotFixPdb.Read(bdbBuffer, 0, (int)streamHotFixPdb.Length);
+        }
 
         LoadILRuntime(dllBuffer, bdbBuffer);
     }

@@ -59,6 +59,8 @@ public class ILRuntimeStartTests : EngineTest
         new GameObject("GameLoad").AddComponent<HotFixEditorGameLoad>();
         Assert.True(EngineLoop.RunUntil(() => m_Tips.Count > 0, 10));
         Assert.Equal("hot update started", m_Tips[0]);
+        foreach (string ext in new[] { ".dll", ".pdb" })
+            File.Open(Application.streamingAssetsPath + "/dll/hotfix" + ext, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         AppDomain domain = GfxLogicBrige.Instance.appDomain;
         Assert.Contains("HotFixStart", GfxLogicBrige.Instance.GetHotfixTypes().Select(t => t.FullName));
         Assert.Contains(domain.RedirectMap.Keys, m => m.DeclaringType == typeof(CameraLogic));

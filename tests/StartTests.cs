@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -17,6 +18,7 @@ public class StartTests : EngineTest
             Assert.True(EngineLoop.RunUntil(() => tips.Count > 0, 10));
             Assert.Equal("hot update started", tips[0]);
             Assert.Contains("### HotFixStart got Gfx_ShowTips: hot update started", Log);
+            File.Open(Application.streamingAssetsPath + "/dll/hotfix.dll", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
         finally
         {
