@@ -26,7 +26,7 @@ public class PatchCfg
 public class URLConfig
 {
     //CDN地址
-    private const string m_CDNURL_1 = "http://cdn.example/gameres";
+    private const string m_CDNURL_1 = "https://cdn.example/gameres";
 
     public string GetCDNURL()
     {
@@ -93,18 +93,18 @@ public class URLConfig
         string strURL = "";
         if (m_prefixPlatform.Contains("android"))
         {
-            strURL = "http://cdn.example/gameres" + "/Formal" + "/yyb" + m_ServerListURL;
+            strURL = "https://cdn.example/gameres" + "/Formal" + "/yyb" + m_ServerListURL;
         }
         else
         {
-            strURL = "http://cdn.example/gameres" + "/Formal" + "/android" + m_ServerListURL;
+            strURL = "https://cdn.example/gameres" + "/Formal" + "/android" + m_ServerListURL;
         }
         return strURL;
     }
 
     public string GetXingHunServerListURL()
     {
-       return "http://cdn.example/gameres" + "/Formal" + "/xinghun" + m_ServerListURL;
+       return "https://cdn.example/gameres" + "/Formal" + "/xinghun" + m_ServerListURL;
     }
 
     public string GetTiShenSvrURL(string version)
@@ -125,22 +125,22 @@ public class URLConfig
         {
             if (EnvUtils.IsDEVELOPMENT_BUILD() || EnvUtils.IsUnity_Editor())
             {
-                return "http://cdn.example/gameres" + "/Formal" + "/dev" + "/" + ChanConnector.GetChannelId() + strURL; //测试服
+                return "https://cdn.example/gameres" + "/Formal" + "/dev" + "/" + ChanConnector.GetChannelId() + strURL; //测试服
             }
             else
             {
-                return "http://cdn.example/gameres" + "/Formal" + "/multi" + "/" + ChanConnector.GetChannelId() + strURL; //这是正式服 支持渠道
+                return "https://cdn.example/gameres" + "/Formal" + "/multi" + "/" + ChanConnector.GetChannelId() + strURL; //这是正式服 支持渠道
             }
         }
         else
         {
             if (EnvUtils.IsDEVELOPMENT_BUILD() || EnvUtils.IsUnity_Editor())
             {
-                return "http://cdn.example/gameres" + "/Formal" + "/dev" + strURL; //测试服
+                return "https://cdn.example/gameres" + "/Formal" + "/dev" + strURL; //测试服
             }
             else
             {
-                return "http://cdn.example/gameres" + "/Formal" + "/multi" + strURL; //这是正式服 不支持渠道
+                return "https://cdn.example/gameres" + "/Formal" + "/multi" + strURL; //这是正式服 不支持渠道
             }
         }
     }
@@ -197,11 +197,11 @@ public class URLConfig
         {
             if (widthChannel)
             {
-                return "http://cdn.example/gameres" + m_prefixPlatform + "/" + ChanConnector.GetChannelId() + strURL;
+                return "https://cdn.example/gameres" + m_prefixPlatform + "/" + ChanConnector.GetChannelId() + strURL;
             }
             else
             {
-                return "http://cdn.example/gameres" + m_prefixPlatform + strURL;
+                return "https://cdn.example/gameres" + m_prefixPlatform + strURL;
             }
         }
     }

@@ -43,13 +43,13 @@ public class ClientCfgTests : EngineTest
         m_Server.Bodies["/gameres/Test/clientcfg.txt"] = Settings;
         AndroidJavaObject.Answers["getCurrChannel"] = args => "1207";
         Assert.True(Fetch());
-        Assert.StartsWith("http://cdn.example/gameres/Test/clientcfg.txt?t=", m_Server.Requests[0]);
+        Assert.StartsWith("https://cdn.example/gameres/Test/clientcfg.txt?t=", m_Server.Requests[0]);
         Assert.Equal("list/1207.txt", ClientCfg.MyClientCfg.fwqlist);
         Assert.False(ClientCfg.MyClientCfg.IsFormal());
         Assert.True(ClientCfg.MyClientCfg.IsForceUpdate());
-        Assert.StartsWith("http://cdn.example/gameres/list/1207.txt?t=", URLConfig.Instance.GetFwqlistURL());
-        Assert.Equal("http://cdn.example/gameres/res/1207/Res/", URLConfig.Instance.GetCDNABPath());
-        Assert.StartsWith("http://cdn.example/gameres/res/1207/Res/dep_2.1.all?t=", URLConfig.Instance.GetDepFileURLWithVersion("2.1"));
+        Assert.StartsWith("https://cdn.example/gameres/list/1207.txt?t=", URLConfig.Instance.GetFwqlistURL());
+        Assert.Equal("https://cdn.example/gameres/res/1207/Res/", URLConfig.Instance.GetCDNABPath());
+        Assert.StartsWith("https://cdn.example/gameres/res/1207/Res/dep_2.1.all?t=", URLConfig.Instance.GetDepFileURLWithVersion("2.1"));
     }
 
     [Fact]
@@ -82,17 +82,17 @@ public class URLConfigTests : EngineTest
     public void CdnAddressesFollowPlatformChannelAndBuild()
     {
         URLConfig urls = URLConfig.Instance;
-        Assert.Equal("http://cdn.example/gameres/Formal/dev/fwqlist.txt", urls.GetURLCDN("/fwqlist.txt"));
+        Assert.Equal("https://cdn.example/gameres/Formal/dev/fwqlist.txt", urls.GetURLCDN("/fwqlist.txt"));
         Application.platform = RuntimePlatform.Android;
         AndroidJavaObject.Answers["getCurrChannel"] = args => "1219";
-        Assert.Equal("http://cdn.example/gameres/Formal/dev/1219/PlacardInfo.txt", urls.GetURLCDN("/PlacardInfo.txt", true));
+        Assert.Equal("https://cdn.example/gameres/Formal/dev/1219/PlacardInfo.txt", urls.GetURLCDN("/PlacardInfo.txt", true));
         Assert.Equal("/yyb", urls.GetSpecialQudao());
         Assert.Equal("android", urls.GetPlatform());
         Application.isEditor = false;
         Debug.isDebugBuild = false;
-        Assert.Equal("http://cdn.example/gameres/Formal/multi/1219/fwqlist.txt", urls.GetURLCDN("/fwqlist.txt", true));
-        Assert.Equal("http://cdn.example/gameres/Formal/multi/downloadCfg.txt", urls.GetURLCDN("/downloadCfg.txt"));
-        Assert.Equal("http://cdn.example/gameres/Formal/BaseRes/android/a.zip", urls.GetPatchPathURL("a.zip"));
+        Assert.Equal("https://cdn.example/gameres/Formal/multi/1219/fwqlist.txt", urls.GetURLCDN("/fwqlist.txt", true));
+        Assert.Equal("https://cdn.example/gameres/Formal/multi/downloadCfg.txt", urls.GetURLCDN("/downloadCfg.txt"));
+        Assert.Equal("https://cdn.example/gameres/Formal/BaseRes/android/a.zip", urls.GetPatchPathURL("a.zip"));
         AndroidJavaObject.Answers["getCurrChannel"] = args => "19";
         Assert.Equal("/android", urls.GetSpecialQudao());
 
@@ -106,9 +106,9 @@ public class URLConfigTests : EngineTest
         foreach (var pair in expected)
         {
             Application.platform = pair.Key;
-            Assert.Equal("http://cdn.example/gameres" + pair.Value + "/a.ab", URLConfigAfterRefix().GetURLCDN("/a.ab"));
+            Assert.Equal("https://cdn.example/gameres" + pair.Value + "/a.ab", URLConfigAfterRefix().GetURLCDN("/a.ab"));
         }
-        Assert.Equal("http://cdn.example/gameres/Formal/android/19/a.ab", URLConfigAfterRefix().GetURLCDN("/a.ab", true));
+        Assert.Equal("https://cdn.example/gameres/Formal/android/19/a.ab", URLConfigAfterRefix().GetURLCDN("/a.ab", true));
     }
 
     static URLConfig URLConfigAfterRefix()
@@ -123,10 +123,10 @@ public class URLConfigTests : EngineTest
     {
         PathConfig.PatchRoute = "r1";
         Application.platform = RuntimePlatform.IPhonePlayer;
-        Assert.Equal("http://cdn.example/gameres/Test/BaseRes/apple/r1/p.zip", URLConfig.Instance.GetPatchURL("p.zip"));
+        Assert.Equal("https://cdn.example/gameres/Test/BaseRes/apple/r1/p.zip", URLConfig.Instance.GetPatchURL("p.zip"));
         Assert.Equal("apple", URLConfig.Instance.GetPlatform());
         Application.platform = RuntimePlatform.Android;
-        Assert.Equal("http://cdn.example/gameres/Test/BaseRes/android/p.zip", URLConfig.Instance.GetPatchPathURL("p.zip"));
+        Assert.Equal("https://cdn.example/gameres/Test/BaseRes/android/p.zip", URLConfig.Instance.GetPatchPathURL("p.zip"));
         Assert.StartsWith("p.txt?t=", DownloadHelper.AddTimestampToUrl("p.txt"));
         Assert.Contains("?a=1&t=", DownloadHelper.AddTimestampToUrl("http://h/p.txt?a=1"));
     }
