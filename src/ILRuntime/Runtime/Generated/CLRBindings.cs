@@ -108,11 +108,12 @@ namespace ILRuntime.Runtime.Generated
 		internal static ILRuntime.Runtime.Enviorment.ValueTypeBinder<UnityEngine.Vector2> s_UnityEngine_Vector2_Binding_Binder = null;
 
         /// <summary>
-        /// Unity calls this method by itself after the first scene finishes loading, with no call
-        /// site in game code. Initialize is only handed over as a delegate here and is not run at
-        /// this point. It runs once it is invoked with an actual domain.
+        /// Unity calls this method by itself before the first scene loads, with no call site in
+        /// game code, so the action is registered before any Awake or Start can create a domain.
+        /// Initialize is only handed over as a delegate here and is not run at this point. It runs
+        /// once it is invoked with an actual domain.
         /// </summary>
-        [UnityEngine.RuntimeInitializeOnLoadMethod(UnityEngine.RuntimeInitializeLoadType.AfterSceneLoad)]
+        [UnityEngine.RuntimeInitializeOnLoadMethod(UnityEngine.RuntimeInitializeLoadType.BeforeSceneLoad)]
         static void RegisterBindingAction()
         {
             // A method group reference is passed, so the binding work happens whenever that
