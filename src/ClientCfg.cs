@@ -193,6 +193,7 @@ public class ClientCfg
         {
             OnCallBack(request);
         }
+        request.Dispose();
     }
     #endregion
 }

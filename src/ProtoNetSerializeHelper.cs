@@ -63,8 +63,9 @@ public class ProtoNetSerializeHelper
             {
                 Serializer.Serialize(DataStream, msg);
             }
-            catch
+            catch (Exception e)
             {
+                myLog(string.Format("Serialize Message {0} failed: {1}", type, e.Message));
                 return null;
             }
 
@@ -104,8 +105,9 @@ public class ProtoNetSerializeHelper
             {
                 Serializer.Serialize(DataStream, msg);
             }
-            catch
+            catch (Exception e)
             {
+                UnityEngine.Debug.LogError(string.Format("Serialize Message {0} failed: {1}", type, e.Message));
                 return null;
             }
 
@@ -179,7 +181,10 @@ public class ProtoNetSerializeHelper
     {
         bool bCheck = false;
         int nIdMsg = -1;
-        s_DicIDName.TryGetValue(msg.GetType(), out nIdMsg);
+        if (!s_DicIDName.TryGetValue(msg.GetType(), out nIdMsg))
+        {
+            nIdMsg = -1;
+        }
 
         if (nIdMsg != -1)
         {

@@ -60,5 +60,6 @@ public class SceneHelper
         {
             _texture = DownloadHandlerTexture.GetContent(uwr);
         }
+        uwr.Dispose();
     }
 }

@@ -47,6 +47,7 @@ namespace Shark
             catch (Exception ex)
             {
                 string mess = string.Format("GetNetworkProtocolsFromDns cannot DNS host \"{0}\" {1}", hostNameOrAddress, ex);
+                Debug.LogError(mess);
                 return IPProtocol.TypeIPv4;
             }
 
@@ -76,6 +77,7 @@ namespace Shark
             catch (Exception ex)
             {
                 string mess = string.Format("GetHostAddressForType cannot DNS host \"{0}\" {1}", hostNameOrAddress, ex);
+                Debug.LogError(mess);
             }
             return defaultAddress;
         }
