@@ -120,7 +120,8 @@ public class ArtifactMoveControl
         IsActiveMove = false;
         IsMoving = false;
         Vector3 Pos = m_ArtifactObjTran.position;
-        Pos.z = Mathf.Lerp(PosZ, 0, bShow ? 0.0f : 1.0f);
+        PosLerp = bShow ? 1.0f : 0.0f;
+        Pos.z = Mathf.Lerp(PosZ, 0, PosLerp);
         m_ArtifactObjTran.position = Pos;
     }
     //设置模型显示
@@ -161,6 +162,8 @@ public class ArtifactMoveControl
     {
         //从灰度到彩色 表示激活
         SetGray(false);
+        GrayLerp = 0;
+        IsChangeActive = true;
     }
 
     //灰度逐渐变为彩色

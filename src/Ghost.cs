@@ -19,9 +19,9 @@ public class Ghost : MonoBehaviour
     {
         foreach (var render in gameObject.GetComponentsInChildren<Renderer>())
         {
-            // if not mesh render and skinned mesh, return
+            // if not mesh render and skinned mesh, skip it
             if (!(render is MeshRenderer || render is SkinnedMeshRenderer))
-                return;
+                continue;
 
             // A renderer that already has a Ghost-shader material reuses it, so no second copy is
             // appended.
@@ -59,7 +59,7 @@ public class Ghost : MonoBehaviour
     {
         for (int i = 0; i < renderer.materials.Length; i++)
         {
-            Instantiate(Resources.Load("Materials/Ghost"));
+            Destroy(Instantiate(Resources.Load("Materials/Ghost")));
             //当前模型上有ghost材质，则返回当前材质
             if (renderer.materials[i].shader.name.Contains("Ghost"))
             {

@@ -337,7 +337,7 @@ public class ProUIButton : UIWidgetContainer
 			{
 				this.mNormalSprite2D = value;
 				this.SetSprite(value);
-				NGUITools.SetDirty(this.mSprite, "last change");
+				NGUITools.SetDirty(this.mSprite2D, "last change");
 			}
 			else
 			{
@@ -394,9 +394,9 @@ public class ProUIButton : UIWidgetContainer
 		{
 			this.mChild = this.tweenTarget.transform.GetChild(0);
 		}
-		// The colouring label is always looked up on the first child of tweenTarget. Without a
-		// child, mLabel ends up null, and SetLabel and the added labels then change nothing.
-		this.mLabel = ((!(this.mChild == null)) ? this.mChild.GetComponent<UILabel>() : null);
+		// Unless tweenTarget is itself a label, the colouring label is looked up on its first child.
+		// Without either, mLabel ends up null, and SetLabel and the added labels then change nothing.
+		this.mLabel = ((!(this.mChild == null)) ? this.mChild.GetComponent<UILabel>() : this.mLabel);
 		if (this.mSprite != null || this.mSprite2D != null)
 		{
 			// Both means a sprite widget and a child label, NoLabel a sprite only, NoSprite a
@@ -623,19 +623,30 @@ public class ProUIButton : UIWidgetContainer
 		{
 			ProUIButton.m_fLastClickTime = Time.time;
 			// current is static and stays set while handlers run, so a click raised on any button
-			// from inside a handler is skipped. If a handler throws, current stays set and every
-			// later click is skipped too.
+			// from inside a handler is skipped. It is cleared even when a handler throws.
 			if (this.onClickObj != null && ProUIButton.current == null)
 			{
 				ProUIButton.current = this;
-				this.onClickObj(ProUIButton.current);
-				ProUIButton.current = null;
+				try
+				{
+					this.onClickObj(ProUIButton.current);
+				}
+				finally
+				{
+					ProUIButton.current = null;
+				}
 			}
 			if (this.onClick != null && ProUIButton.current == null)
 			{
 				ProUIButton.current = this;
-				EventDelegate.Execute(this.onClick);
-				ProUIButton.current = null;
+				try
+				{
+					EventDelegate.Execute(this.onClick);
+				}
+				finally
+				{
+					ProUIButton.current = null;
+				}
 			}
 			// Selection is applied after the handlers run, so they still see the look from before
 			// the click.

@@ -444,23 +444,23 @@ public class SoulPowerMoveControl : MonoBehaviour
                 case 2:
                     m_Select.material.SetFloat("_FresnelSize", 4);
                     m_Select.material.SetFloat("_FresnelPower", 10);
-                    m_Select.material.SetColor("_FresnelColor", new Color(255, 167, 109));
+                    m_Select.material.SetColor("_FresnelColor", new Color(255 / 255f, 167 / 255f, 109 / 255f));
                     break;
                 case 3:
                 case 4:
                     m_Select.material.SetFloat("_FresnelSize", 3);
                     m_Select.material.SetFloat("_FresnelPower", 3);
-                    m_Select.material.SetColor("_FresnelColor", new Color(255, 209, 131));
+                    m_Select.material.SetColor("_FresnelColor", new Color(255 / 255f, 209 / 255f, 131 / 255f));
                     break;
                 case 5:
                     m_Select.material.SetFloat("_FresnelSize", 3);
                     m_Select.material.SetFloat("_FresnelPower", 3);
-                    m_Select.material.SetColor("_FresnelColor", new Color(255, 223, 172));
+                    m_Select.material.SetColor("_FresnelColor", new Color(255 / 255f, 223 / 255f, 172 / 255f));
                     break;
                 case 6:
                     m_Select.material.SetFloat("_FresnelSize", 3);
                     m_Select.material.SetFloat("_FresnelPower", 10);
-                    m_Select.material.SetColor("_FresnelColor", new Color(255, 209, 134));
+                    m_Select.material.SetColor("_FresnelColor", new Color(255 / 255f, 209 / 255f, 134 / 255f));
                     break;
             }
         }

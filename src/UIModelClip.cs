@@ -119,13 +119,12 @@ public class UIModelClip : MonoBehaviour
 		{
 			num = 1.77777779f;
 		}
-		// w is the limit alone and is not offset by the renderer's y position, unlike y.
 		return new Vector4
 		{
 			x = vector.x + this.m_Limit.x * num,
 			z = vector.x + this.m_Limit.z * num,
 			y = vector.y + this.m_Limit.y * num,
-			w = this.m_Limit.w * num
+			w = vector.y + this.m_Limit.w * num
 		};
 	}
 }

@@ -81,7 +81,7 @@ public class UIParticleClip : MonoBehaviour
                 if (m_fCachedAlpha > m_FaceOutAlpha && m_Panel.finalAlpha <= m_FaceOutAlpha)
                     FaceOut();
 
-                if (m_fCachedAlpha < m_FaceInAlpha && m_Panel.finalAlpha >= m_FaceInAlpha)
+                if (m_fCachedAlpha <= m_FaceInAlpha && m_Panel.finalAlpha >= m_FaceInAlpha)
                     FaceIn();
 
                 m_fCachedAlpha = m_Panel.finalAlpha;

@@ -218,7 +218,8 @@ public class AfterimageTests : EngineTest
     {
         Resources.Assets["Materials/Ghost"] = new Material(Shader.Find("Custom/Ghost"));
         GameObject body = new GameObject("body");
-        var renderer = body.AddComponent<MeshRenderer>();
+        Child(body.transform, "particles").AddComponent<Renderer>();
+        var renderer = Child(body.transform, "mesh").AddComponent<MeshRenderer>();
         var skin = new Material(Shader.Find("Standard"));
         var texture = new Texture2D(4, 4);
         skin.SetTexture("_MainTex", texture);
@@ -343,6 +344,8 @@ public class SoulPowerTests : EngineTest
         Transform normal = view.m_Renders[26].transform.Find("Effect/Normal");
         Assert.Equal(0f, view.m_Renders[26].material.GetFloat("_GrayRange"));
         Assert.Equal(new[] { true, true, false }, new[] { normal.GetChild(0).gameObject.activeSelf, normal.GetChild(1).gameObject.activeSelf, normal.GetChild(2).gameObject.activeSelf });
+        view.SetSelectEffect(0, 1);
+        Assert.Equal(new Color(1f, 167 / 255f, 109 / 255f), view.m_Renders[1].material.GetColor("_FresnelColor"));
         view.ShowEffect(1, 2, 0);
         Assert.True(view.m_Renders[7].transform.Find("Effect/JiHuo").gameObject.activeSelf);
     }
@@ -377,6 +380,14 @@ public class ArtifactTests : EngineTest
             control.Update();
         }
         Assert.Equal(-2f, artifact.transform.position.z, 3);
+        control.SetPosition(true);
+        Assert.Equal(0f, artifact.transform.position.z);
+        control.SetModelState(false);
+        EngineLoop.Step();
+        control.Update();
+        Assert.InRange(artifact.transform.position.z, -1.9f, -0.1f);
+        control.SetPosition(false);
+        Assert.Equal(-2f, artifact.transform.position.z);
 
         control.SetObj(model);
         Assert.True(animation.IsPlaying("chujidaiji"));

@@ -62,6 +62,13 @@ public class ButtonTests : EngineTest
         Assert.Equal(4, m_Clicks.Count);
         m_Button.isEnabled = true;
         Assert.Equal("normal", m_Sprite.spriteName);
+
+        m_Button.onClickObj = b => throw new System.InvalidOperationException("handler failed");
+        Click();
+        m_Button.onClickObj = b => m_Clicks.Add("obj");
+        EngineLoop.Run(15);
+        Click();
+        Assert.Equal(6, m_Clicks.Count);
     }
 
     [Fact]
@@ -121,6 +128,22 @@ public class ButtonTests : EngineTest
         Assert.Same(normal, image.sprite2D);
         button.SetState(ProUIButton.State.Disabled);
         Assert.Same(disabled, image.sprite2D);
+    }
+
+    [Fact]
+    public void ALabelButtonColoursItsOwnLabel()
+    {
+        GameObject go = Inactive("labelButton");
+        var label = go.AddComponent<UILabel>();
+        go.AddComponent<BoxCollider>();
+        var button = go.AddComponent<ProUIButton>();
+        button.mNormalSprite = "normal";
+        button.controlLabelColor = true;
+        button.pressedLabel = Pressed;
+        go.SetActive(true);
+        UICamera.currentTouch = new UICamera.MouseOrTouch { pressed = go, current = go };
+        button.SendMessage("OnPress", true);
+        Assert.Equal(Pressed, label.color);
     }
 }
 
@@ -191,16 +214,16 @@ public class ClipAndAlphaTests : EngineTest
     public void ModelAndParticleClipsWriteThePanelRegion()
     {
         GameObject model = Child(m_Panel.transform, "model");
-        model.transform.localPosition = new Vector3(0.5f, 0, 0);
+        model.transform.localPosition = new Vector3(0.5f, 0.25f, 0);
         var meshRenderer = model.AddComponent<MeshRenderer>();
         model.AddComponent<UIModelClip>();
         EngineLoop.Step();
         Assert.Equal(new Vector4(-0.5f, -1f, 0.5f, 1f), Block(meshRenderer, "_Clip"));
         EngineLoop.Run(10);
-        Assert.Equal(new Vector3(0.5f, 0, 0), model.transform.localPosition);
+        Assert.Equal(new Vector3(0.5f, 0.25f, 0), model.transform.localPosition);
         Vector4 self = Block(meshRenderer, "_SelfClip");
         Assert.Equal(0.5f - 0.17f * 16f / 9f, self.x, 4);
-        Assert.Equal(0.2f * 16f / 9f, self.w, 4);
+        Assert.Equal(0.25f + 0.2f * 16f / 9f, self.w, 4);
 
         GameObject holder = Child(m_Panel.transform, "holder");
         var widget = holder.AddComponent<UIWidget>();
@@ -216,7 +239,7 @@ public class ClipAndAlphaTests : EngineTest
         widget.width = 200;
         Assert.Equal(2f, particles.transform.localScale.x);
 
-        m_Panel.alpha = 0.5f;
+        m_Panel.alpha = 0.8f;
         EngineLoop.Step();
         Assert.False(spark.activeSelf);
         m_Panel.alpha = 1f;
