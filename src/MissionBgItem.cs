@@ -28,6 +28,7 @@ public class MissionBgItem : MonoBehaviour
         m_selfWidget = base.gameObject.GetComponent<UIWidget>();
     }
 
+    private int m_CachedDescHeight;
     private int m_CachedNameHeight;
     private int m_CachedSpriteHeight;
     private UIWidget m_selfWidget;
@@ -36,10 +37,10 @@ public class MissionBgItem : MonoBehaviour
     {
         if (m_Sprite != null && m_LabelDesc != null && m_LabelName != null)
         {
-            if (m_LabelDesc.height != 0 
+            if (m_CachedDescHeight != m_LabelDesc.height
                             || m_CachedNameHeight != m_LabelName.height)
             {
-                m_CachedNameHeight = m_LabelDesc.height;
+                m_CachedDescHeight = m_LabelDesc.height;
                 m_CachedNameHeight = m_LabelName.height;
                 // Example: label heights 40 and 24 give 40 + 24 + 14 = 78 for all three widgets.
                 m_Sprite.height = m_LabelDesc.height + m_LabelName.height + 14;

@@ -18,8 +18,11 @@ public class ParticleTarget : MonoBehaviour
         {
             particles = new ParticleSystem.Particle[particleSys.main.maxParticles];
 
-            Vector3 world = targetTransform.TransformPoint(Vector3.zero);
-            targetPosition = transform.InverseTransformPoint(world);
+            if (targetTransform)
+            {
+                Vector3 world = targetTransform.TransformPoint(Vector3.zero);
+                targetPosition = transform.InverseTransformPoint(world);
+            }
         }
     }
 

@@ -160,11 +160,12 @@ public class ProjectorManager : MonoBehaviour
         m_ShadowColor = Color.black;
         m_Alpha = 0.5f;
 
-        // The old texture is released before a new 512x512 one is made, so repeated resets do not
-        // pile up GPU memory.
+        // The old texture is released and destroyed before a new 512x512 one is made, so repeated
+        // resets do not pile up textures.
         if (m_Texture != null)
         {
             m_Texture.Release();
+            Destroy(m_Texture);
             m_Texture = null;
         }
 
@@ -250,6 +251,7 @@ public class ProjectorManager : MonoBehaviour
         if (m_Texture != null)
         {
             m_Texture.Release();
+            Destroy(m_Texture);
             m_Texture = null;
         }
 
@@ -429,6 +431,7 @@ public class ProjectorManager : MonoBehaviour
         if (m_Texture != null)
         {
             m_Texture.Release();
+            Destroy(m_Texture);
             m_Texture = null;
         }
         m_Target = null;

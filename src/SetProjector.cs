@@ -32,10 +32,11 @@ public class SetProjector : MonoBehaviour
 		if (m_Projector == null) return;
 		if (m_Projector.material == null) return;
 
-		// The texture is rebuilt on every call, so the old one is released first.
+		// The texture is rebuilt on every call, so the old one is released and destroyed first.
 		if (m_Texture != null)
 		{
 			m_Texture.Release();
+			Destroy(m_Texture);
 			m_Texture = null;
 		}
 
