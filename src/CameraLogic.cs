@@ -573,9 +573,8 @@ public class CameraLogic : MonoBehaviour
 
     /// <summary>
     /// Snaps the camera at once to look at the player's face. Because the angle is measured against
-    /// -forward, the camera is placed in front of the player. The distance is shortened by 2 and
-    /// becomes the new desired distance, so repeated calls keep pulling the camera in, with only
-    /// the per-frame clamp to MIN_DISTANCE as a floor.
+    /// -forward, the camera is placed in front of the player. The distance is shortened by 2, to no
+    /// less than MIN_DISTANCE, and becomes the new desired distance.
     /// </summary>
     public void SetingCameraOnPlayerForward()
     {
@@ -634,7 +633,7 @@ public class CameraLogic : MonoBehaviour
         mCamera.transform.rotation = Quaternion.Euler(m_fCurXAngle, m_fCurYAngle, 0.0f);
         // Example: a desired distance of 8 becomes 6 for the desired, current and last distances
         // together, so no smoothing from the old value follows.
-        float customDis = m_fDesiredDistance - 2f;
+        float customDis = Mathf.Max(m_fDesiredDistance - 2f, MIN_DISTANCE);
         m_fLastDistance = m_fDistance = m_fDesiredDistance = customDis;
         mCamera.transform.position = mLookTarget.position - (mCamera.transform.forward.normalized) * customDis;
     }
@@ -706,7 +705,7 @@ public class CameraLogic : MonoBehaviour
         m_fCurYAngle %= 360;  //角度取余
         mCamera.transform.rotation = Quaternion.Euler(m_fCurXAngle, m_fCurYAngle, 0.0f);
 
-        float customDis = m_fDesiredDistance - 2f;
+        float customDis = Mathf.Max(m_fDesiredDistance - 2f, MIN_DISTANCE);
         m_fLastDistance = m_fDistance = m_fDesiredDistance = customDis;
         mCamera.transform.position = mLookTarget.position - (mCamera.transform.forward.normalized) * customDis;
     }
@@ -783,7 +782,7 @@ public class CameraLogic : MonoBehaviour
         m_fCurYAngle %= 360;  //角度取余
         mCamera.transform.rotation = Quaternion.Euler(m_fCurXAngle, m_fCurYAngle, 0.0f);
 
-        float customDis = m_fDesiredDistance- 2f;
+        float customDis = Mathf.Max(m_fDesiredDistance- 2f, MIN_DISTANCE);
         m_fLastDistance = m_fDistance = m_fDesiredDistance = customDis;
         mCamera.transform.position = mLookTarget.position - (mCamera.transform.forward.normalized) * customDis;
 
@@ -856,6 +855,7 @@ public class CameraLogic : MonoBehaviour
         }
         m_fXAngleSum = fXAngle - m_fCurXAngle;
         m_fDisSum = fDis - m_fDistance;
+        m_fDesiredDistance = fDis;
 
         m_fXAngleInc = 0; m_fYAngleInc = 0;
         m_fDisInc = 0;
@@ -1708,12 +1708,16 @@ public class CameraLogic : MonoBehaviour
 
     /// <summary>
     /// The zoom narrows the FOV by 20 degrees over the first half of the total time and widens it
-    /// back over the second half. EndSkillAnim restores the FOV cached here.
+    /// back over the second half. EndSkillAnim restores the FOV cached here, which a zoom started
+    /// while another runs keeps.
     /// </summary>
     public void BeginSkillAnim(float fTotalTime, float fDelayTime)
     {
         m_DelteTime = 0;
-        m_CacheView = this.mCamera.fieldOfView;
+        if (!m_PlayingSkillAnim)
+        {
+            m_CacheView = this.mCamera.fieldOfView;
+        }
         this.isClose = true;
         this.isFar = false;
         m_PlayingSkillAnim = true;
@@ -2110,12 +2114,11 @@ public class CameraLogic : MonoBehaviour
 
         SetTarget(GetMainPlayer().transform);
 
-        // Layer 28 is not restored here, unlike the other four. The culling mask saved in
-        // lmCamMask is not used.
         mCamera.cullingMask |= (1 << 0);
         mCamera.cullingMask |= (1 << 10);
         mCamera.cullingMask |= (1 << 11);
         mCamera.cullingMask |= (1 << 14);
+        mCamera.cullingMask |= (1 << 28);
 
         if (m_MainCamOriginField != -1.0f)
         {

@@ -322,7 +322,7 @@ public class GuestureHandler : MonoBehaviour {
             return;
         }
 
-        if (CameraLogic.Instance.IsOnDragCamera)
+        if (CameraLogic.Instance != null && CameraLogic.Instance.IsOnDragCamera)
         {
             return;
         }

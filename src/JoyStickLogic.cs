@@ -236,19 +236,19 @@ public class JoyStickLogic : MonoBehaviour
             {
                 m_nKeyStatus |= 0x8;
             }
-            if (Input.GetKeyUp(KeyCode.A))
+            if (!Input.GetKey(KeyCode.A))
             {
                 m_nKeyStatus &= ~(0x1);
             }
-            if (Input.GetKeyUp(KeyCode.W))
+            if (!Input.GetKey(KeyCode.W))
             {
                 m_nKeyStatus &= ~(0x2);
             }
-            if (Input.GetKeyUp(KeyCode.D))
+            if (!Input.GetKey(KeyCode.D))
             {
                 m_nKeyStatus &= ~(0x4);
             }
-            if (Input.GetKeyUp(KeyCode.S))
+            if (!Input.GetKey(KeyCode.S))
             {
                 m_nKeyStatus &= ~(0x8);
             }
@@ -602,13 +602,11 @@ public class JoyStickLogic : MonoBehaviour
         if (Input.GetKey(KeyCode.Space))
         {
             CameraLogic.Instance.StartAutoPathingCamera();
-            return;
         }
 
         if (Input.GetKey(KeyCode.F))
         {
             CameraLogic.Instance.StopAutoPathingCamera();
-            return;
         }
 
         if (Input.GetMouseButtonUp(0))

@@ -172,7 +172,7 @@ public class ShenWangDianCamera : MonoBehaviour
         factorXXX = 1;
         isFinish = true;
 
-        selectTarget = true;
+        selectTarget = false;
         factorXX = 1;
         if (m_ImageEffect != null)
         {

@@ -92,6 +92,10 @@ public class FollowCameraTests : CameraRig
         Assert.Equal(Follow.MAX_3D_DISTANCE, Follow.m_fDesiredDistance);
         Follow.SetCameraDistance();
         Assert.Equal(Follow.m_3D_CustomDis, Follow.m_fDesiredDistance);
+
+        Follow.SetCameraAutoRoate(20f, 0f, 5f);
+        Frames(300);
+        Assert.Equal(5f, Follow.GetDistance(), 1);
     }
 
     [Fact]
@@ -126,6 +130,13 @@ public class FollowCameraTests : CameraRig
         }
         Assert.InRange(narrowest, 40f, 50f);
         Assert.Equal(60f, MainCamera.fieldOfView);
+
+        // A second zoom while one runs still ends at the normal view.
+        Follow.BeginSkillAnim(1f, 0f);
+        Frames(15);
+        Follow.BeginSkillAnim(1f, 0f);
+        Frames(60);
+        Assert.Equal(60f, MainCamera.fieldOfView);
     }
 
     [Fact]
@@ -154,7 +165,7 @@ public class FollowCameraTests : CameraRig
 
         Follow.EndChat();
         Assert.Equal(60f, MainCamera.fieldOfView);
-        Assert.Equal(1 << 0 | 1 << 10 | 1 << 11 | 1 << 14, MainCamera.cullingMask & (1 << 0 | 1 << 10 | 1 << 11 | 1 << 14 | 1 << 28));
+        Assert.Equal(1 << 0 | 1 << 10 | 1 << 11 | 1 << 14 | 1 << 28, MainCamera.cullingMask & (1 << 0 | 1 << 10 | 1 << 11 | 1 << 14 | 1 << 28));
         Assert.False(MainCamera.GetComponent<ImageEffect_BlurAndHollow>().enabled);
         Assert.Null(GameObject.Find("Blur_Camera"));
         Assert.Equal(7, model.transform.GetChild(0).gameObject.layer);
@@ -236,6 +247,9 @@ public class OrbitCameraTests : EngineTest
             Quaternion look = Quaternion.LookRotation(Vector3.forward);
             orbit.SetCameraPos(Vector3.zero, look, new Vector3(0, 0, -10), 0, 25f);
             Assert.Equal(new Vector3(0, 0, -10), camera.transform.position);
+            orbit.SelectTarget(true);
+            Assert.True(camera.GetComponent<ImageEffect_BlurAndHollow>().enabled);
+            orbit.SelectTarget(false);
             orbit.ChangeTarget(Vector3.zero, Quaternion.LookRotation(Vector3.right), new Vector3(-10, 0, 0), 0, 25f);
             orbit.ChangeState(ShenWangDianCamera.SWDCameraState.Fixed);
             EngineLoop.Run(40);

@@ -86,6 +86,17 @@ public class JoystickTests : CameraRig
         Assert.False(Joystick.IsOnDragMove);
         Assert.Equal(GfxEventType.Gfx_JoyStickMouseUp, Events[Events.Count - 1]);
 
+        // A key let go while the camera is in a dialogue stops the player once it ends.
+        Input.SetKey(KeyCode.D, true);
+        EngineLoop.Step();
+        Assert.True(Joystick.IsOnDragMove);
+        Follow.IsChating = true;
+        Input.SetKey(KeyCode.D, false);
+        EngineLoop.Step();
+        Follow.IsChating = false;
+        EngineLoop.Step();
+        Assert.False(Joystick.IsOnDragMove);
+
         float yaw = Follow.m_fCurYAngle;
         Input.SetKey(KeyCode.Q, true);
         EngineLoop.Step();
@@ -180,6 +191,13 @@ public class GestureTests : CameraRig
         Input.SetMouseButton(0, false);
         EngineLoop.Step();
         Assert.Equal(new object[] { click }, Events);
+        CameraLogic.Instance = null;
+        Input.SetMouseButton(0, true);
+        EngineLoop.Step();
+        Input.SetMouseButton(0, false);
+        EngineLoop.Step();
+        Assert.Equal(new object[] { click, click }, Events);
+        CameraLogic.Instance = Follow;
 
         GameObject button = new GameObject("button");
         button.layer = 5;
@@ -190,7 +208,7 @@ public class GestureTests : CameraRig
         EngineLoop.Step();
         Input.SetMouseButton(0, false);
         EngineLoop.Step();
-        Assert.Single(Events);
+        Assert.Equal(2, Events.Count);
 
         var effect = new GameObject("effect");
         Gestures.clickEffect_last = effect;
