@@ -206,7 +206,7 @@ namespace ILRuntime.Runtime.Generated
             ptr_of_this_method = ILIntepreter.Minus(__esp, 3);
             System.Single @fRate = *(float*)&ptr_of_this_method->Value;
             ptr_of_this_method = ILIntepreter.Minus(__esp, 4);
-            global::CameraLogic.CameraShakeMode @eMode = (global::CameraLogic.CameraShakeMode)typeof(global::CameraLogic.CameraShakeMode).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack), (CLR.Utils.Extensions.TypeFlags)20);
+            global::CameraLogic.CameraShakeMode @eMode = (global::CameraLogic.CameraShakeMode)typeof(global::CameraLogic.CameraShakeMode).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack), CLR.Utils.Extensions.TypeFlags.IsEnum | CLR.Utils.Extensions.TypeFlags.IsValueType);
             __intp.Free(ptr_of_this_method);
             ptr_of_this_method = ILIntepreter.Minus(__esp, 5);
             System.Single @fPower = *(float*)&ptr_of_this_method->Value;

@@ -36,14 +36,12 @@ namespace ILRuntime.Runtime.Generated
         static StackObject* Ctor_0(ILIntepreter __intp, StackObject* __esp, UncheckedList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
             ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
-            // Both pointers name the same slot: the argument is read first, then overwritten by
-            // the result.
+            // The argument is read first, then its slot is overwritten by the result.
             StackObject* ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
-            StackObject* ptr_of_this_method2 = ILIntepreter.Minus(__esp, 1);
-            System.String name = (System.String)typeof(System.String).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method2, __domain, __mStack));
+            System.String name = (System.String)typeof(System.String).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
             // The argument slot is freed before the object is pushed into it, so the push never
             // sees a stale reference.
-            __intp.Free(ptr_of_this_method2);
+            __intp.Free(ptr_of_this_method);
 
             var result_of_this_method = new global::OcWatchDog(name);
             return ILIntepreter.PushObject(ptr_of_this_method, __mStack, result_of_this_method);

@@ -24,9 +24,8 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         public static unsafe void Register(AppDomain app)
         {
-            // 30 is DeclaredOnly | Instance | Static | Public. Inherited or non-public fields are
-            // therefore not found, and GetField returns null for them.
-            BindingFlags bindingAttr = (BindingFlags)30;
+            // Inherited or non-public fields are not found, and GetField returns null for them.
+            BindingFlags bindingAttr = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public;
             FieldInfo field = typeof(PrefabCollections).GetField("mItems", bindingAttr);
             app.RegisterCLRFieldGetter(field, get_mItems_0);
             app.RegisterCLRFieldSetter(field, set_mItems_0);

@@ -26,28 +26,25 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         public static unsafe void Register(AppDomain app)
         {
-            // 30 combines DeclaredOnly, Instance, Static and Public. Only public fields declared
-            // on PrefabItem itself are found.
-            BindingFlags bindingAttr = (BindingFlags)30;
+            // Only public fields declared on PrefabItem itself are found.
+            BindingFlags bindingAttr = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public;
             System.Type type = typeof(PrefabItem);
-            // The first lookup uses typeof(PrefabItem) directly and the others use type. Both
-            // refer to the same class.
-            FieldInfo field = typeof(PrefabItem).GetField("mPrefab", bindingAttr);
+            FieldInfo field = type.GetField("mPrefab", bindingAttr);
             app.RegisterCLRFieldGetter(field, get_mPrefab_0);
             app.RegisterCLRFieldSetter(field, set_mPrefab_0);
             app.RegisterCLRFieldBinding(field, CopyToStack_mPrefab_0, AssignFromStack_mPrefab_0);
-            FieldInfo field2 = type.GetField("mRootTr", bindingAttr);
-            app.RegisterCLRFieldGetter(field2, get_mRootTr_1);
-            app.RegisterCLRFieldSetter(field2, set_mRootTr_1);
-            app.RegisterCLRFieldBinding(field2, CopyToStack_mRootTr_1, AssignFromStack_mRootTr_1);
-            FieldInfo field3 = type.GetField("compName", bindingAttr);
-            app.RegisterCLRFieldGetter(field3, get_compName_2);
-            app.RegisterCLRFieldSetter(field3, set_compName_2);
-            app.RegisterCLRFieldBinding(field3, CopyToStack_compName_2, AssignFromStack_compName_2);
-            FieldInfo field4 = type.GetField("nCount", bindingAttr);
-            app.RegisterCLRFieldGetter(field4, get_nCount_3);
-            app.RegisterCLRFieldSetter(field4, set_nCount_3);
-            app.RegisterCLRFieldBinding(field4, CopyToStack_nCount_3, AssignFromStack_nCount_3);
+            field = type.GetField("mRootTr", bindingAttr);
+            app.RegisterCLRFieldGetter(field, get_mRootTr_1);
+            app.RegisterCLRFieldSetter(field, set_mRootTr_1);
+            app.RegisterCLRFieldBinding(field, CopyToStack_mRootTr_1, AssignFromStack_mRootTr_1);
+            field = type.GetField("compName", bindingAttr);
+            app.RegisterCLRFieldGetter(field, get_compName_2);
+            app.RegisterCLRFieldSetter(field, set_compName_2);
+            app.RegisterCLRFieldBinding(field, CopyToStack_compName_2, AssignFromStack_compName_2);
+            field = type.GetField("nCount", bindingAttr);
+            app.RegisterCLRFieldGetter(field, get_nCount_3);
+            app.RegisterCLRFieldSetter(field, set_nCount_3);
+            app.RegisterCLRFieldBinding(field, CopyToStack_nCount_3, AssignFromStack_nCount_3);
         }
 
         private static object get_mPrefab_0(ref object o)

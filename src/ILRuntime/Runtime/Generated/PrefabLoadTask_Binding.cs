@@ -20,9 +20,9 @@ namespace ILRuntime.Runtime.Generated
     {
         public static unsafe void Register(AppDomain app)
         {
-            // 30 includes Public and Instance, so GetConstructor finds only the public instance
-            // constructor with exactly this parameter list.
-            BindingFlags bindingAttr = (BindingFlags)30;
+            // GetConstructor finds only the public instance constructor with exactly this parameter
+            // list.
+            BindingFlags bindingAttr = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public;
             MethodBase method;
             FieldInfo field;
             Type[] args;
@@ -80,23 +80,22 @@ namespace ILRuntime.Runtime.Generated
             AppDomain appdomain = __intp.AppDomain;
             // The new instance is written back into the first argument's slot. The net effect is
             // six slots popped and one pushed.
-            StackObject* ptr = ILIntepreter.Minus(__esp, 6);
+            StackObject* __ret = ILIntepreter.Minus(__esp, 6);
+            // The three trailing object arguments are read last-first.
             StackObject* ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
-            // The three trailing object arguments are read last-first. objectType is the sixth
-            // constructor argument, objectType2 the fifth and objectType3 the fourth.
-            object objectType = (object)typeof(object).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, appdomain, __mStack));
+            object param3 = typeof(object).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, appdomain, __mStack));
             // Each slot is freed right after its value is read, so a slot is never released before
             // its argument has been extracted.
             __intp.Free(ptr_of_this_method);
-            StackObject* ptr_of_this_method2 = ILIntepreter.Minus(__esp, 2);
-            object objectType2 = (object)typeof(object).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method2, appdomain, __mStack));
-            __intp.Free(ptr_of_this_method2);
-            StackObject* ptr_of_this_method3 = ILIntepreter.Minus(__esp, 3);
-            object objectType3 = (object)typeof(object).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method3, appdomain, __mStack));
-            __intp.Free(ptr_of_this_method3);
-            StackObject* ptr_of_this_method4 = ILIntepreter.Minus(__esp, 4);
-            GameObject parent = (GameObject)typeof(GameObject).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method4, appdomain, __mStack));
-            __intp.Free(ptr_of_this_method4);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 2);
+            object param2 = typeof(object).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, appdomain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 3);
+            object param1 = typeof(object).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, appdomain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 4);
+            GameObject parent = (GameObject)typeof(GameObject).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, appdomain, __mStack));
+            __intp.Free(ptr_of_this_method);
             ptr_of_this_method = ILIntepreter.Minus(__esp, 5);
             // A script-side method passed as the callback is adapted to OnPrefabLoadDelegate here.
             // This needs a delegate adapter registered for that delegate type.
@@ -105,13 +104,10 @@ namespace ILRuntime.Runtime.Generated
             ptr_of_this_method = ILIntepreter.Minus(__esp, 6);
             string path = (string)typeof(string).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, appdomain, __mStack));
             __intp.Free(ptr_of_this_method);
-            // The argument order is reversed relative to the reads above. It has to stay in
-            // constructor order: path, callback, parent, then the fourth, fifth and sixth
-            // arguments.
-            PrefabLoadTask instance_of_this_method = new PrefabLoadTask(path, callback, parent, objectType3, objectType2, objectType);
-            // Pushing at ptr rather than __esp overwrites the freed argument area, leaving the new
+            PrefabLoadTask instance_of_this_method = new PrefabLoadTask(path, callback, parent, param1, param2, param3);
+            // Pushing at __ret rather than __esp overwrites the freed argument area, leaving the new
             // object on top of the stack.
-            return ILIntepreter.PushObject(ptr, __mStack, instance_of_this_method, false);
+            return ILIntepreter.PushObject(__ret, __mStack, instance_of_this_method, false);
         }
     }
 }

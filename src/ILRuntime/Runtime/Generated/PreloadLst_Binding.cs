@@ -25,26 +25,25 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         public static unsafe void Register(AppDomain app)
         {
-            // 30 is DeclaredOnly, Instance, Static and Public. A list field moved to a base class
-            // or made non-public would come back as null here.
-            BindingFlags bindingAttr = (BindingFlags)30;
+            // A list field moved to a base class or made non-public would come back as null here.
+            BindingFlags bindingAttr = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public;
             System.Type type = typeof(PreloadLst);
             FieldInfo field = type.GetField("m_lstItemIcon", bindingAttr);
             app.RegisterCLRFieldGetter(field, get_m_lstItemIcon_0);
             app.RegisterCLRFieldSetter(field, set_m_lstItemIcon_0);
             app.RegisterCLRFieldBinding(field, CopyToStack_m_lstItemIcon_0, AssignFromStack_m_lstItemIcon_0);
-            FieldInfo field2 = type.GetField("m_lstSkillIcon", bindingAttr);
-            app.RegisterCLRFieldGetter(field2, get_m_lstSkillIcon_1);
-            app.RegisterCLRFieldSetter(field2, set_m_lstSkillIcon_1);
-            app.RegisterCLRFieldBinding(field2, CopyToStack_m_lstSkillIcon_1, AssignFromStack_m_lstSkillIcon_1);
-            FieldInfo field3 = type.GetField("m_lstTitleIcon", bindingAttr);
-            app.RegisterCLRFieldGetter(field3, get_m_lstTitleIcon_2);
-            app.RegisterCLRFieldSetter(field3, set_m_lstTitleIcon_2);
-            app.RegisterCLRFieldBinding(field3, CopyToStack_m_lstTitleIcon_2, AssignFromStack_m_lstTitleIcon_2);
-            FieldInfo field4 = type.GetField("m_lstMainUI", bindingAttr);
-            app.RegisterCLRFieldGetter(field4, get_m_lstMainUI_3);
-            app.RegisterCLRFieldSetter(field4, set_m_lstMainUI_3);
-            app.RegisterCLRFieldBinding(field4, CopyToStack_m_lstMainUI_3, AssignFromStack_m_lstMainUI_3);
+            field = type.GetField("m_lstSkillIcon", bindingAttr);
+            app.RegisterCLRFieldGetter(field, get_m_lstSkillIcon_1);
+            app.RegisterCLRFieldSetter(field, set_m_lstSkillIcon_1);
+            app.RegisterCLRFieldBinding(field, CopyToStack_m_lstSkillIcon_1, AssignFromStack_m_lstSkillIcon_1);
+            field = type.GetField("m_lstTitleIcon", bindingAttr);
+            app.RegisterCLRFieldGetter(field, get_m_lstTitleIcon_2);
+            app.RegisterCLRFieldSetter(field, set_m_lstTitleIcon_2);
+            app.RegisterCLRFieldBinding(field, CopyToStack_m_lstTitleIcon_2, AssignFromStack_m_lstTitleIcon_2);
+            field = type.GetField("m_lstMainUI", bindingAttr);
+            app.RegisterCLRFieldGetter(field, get_m_lstMainUI_3);
+            app.RegisterCLRFieldSetter(field, set_m_lstMainUI_3);
+            app.RegisterCLRFieldBinding(field, CopyToStack_m_lstMainUI_3, AssignFromStack_m_lstMainUI_3);
         }
 
         /// <summary>

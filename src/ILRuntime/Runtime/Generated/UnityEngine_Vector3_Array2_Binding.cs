@@ -75,18 +75,16 @@ namespace ILRuntime.Runtime.Generated
             // the array slot, so the call leaves one value on the stack.
             StackObject* ptr_of_this_method = __esp - 3;
             StackObject* ptr_of_this_method2 = __esp - 1;
-            int rank = ptr_of_this_method2->Value;
-            ptr_of_this_method2 = __esp - 2;
             int rank2 = ptr_of_this_method2->Value;
+            ptr_of_this_method2 = __esp - 2;
+            int rank = ptr_of_this_method2->Value;
             ptr_of_this_method2 = __esp - 3;
             UnityEngine.Vector3[,] array = (UnityEngine.Vector3[,])typeof(UnityEngine.Vector3[,]).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method2, domain, __mStack));
             __intp.Free(ptr_of_this_method2);
             // The first index comes from the deeper slot (esp-2) and the second from the top slot
-            // (esp-1), so despite the variable names the cell read is array[first argument, second
-            // argument], matching Set_0.
-            UnityEngine.Vector3 @value = array[rank2, rank];
-            bool flag = CLRBindings.s_UnityEngine_Vector3_Binding_Binder != null;
-            if (flag)
+            // (esp-1), matching Set_0.
+            UnityEngine.Vector3 @value = array[rank, rank2];
+            if (CLRBindings.s_UnityEngine_Vector3_Binding_Binder != null)
             {
                 CLRBindings.s_UnityEngine_Vector3_Binding_Binder.PushValue(ref @value, __intp, ptr_of_this_method, __mStack);
                 // The binder writes the Vector3 unboxed into the slot, so the stack top is moved
