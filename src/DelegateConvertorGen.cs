@@ -4,7 +4,6 @@ using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.CLR.TypeSystem;
-using ILRuntime.CLR.Method;
 using ILRuntime.Runtime;
 using UnityEngine;
 using System.Threading.Tasks;
@@ -41,19 +40,6 @@ public class DelegateConvertorGen
         // Besides the convertors, the Action or Func shapes that scripts use must be registered as
         // method or function delegates so the interpreter can build an instance of them; the
         // convertors then cast act to those shapes.
-        appdomain.DelegateManager.RegisterFunctionDelegate<System.Int32, System.String>();
-        appdomain.DelegateManager.RegisterMethodDelegate<System.String, System.Object[]>();
-        // This block repeats the registrations just above; ILRuntime keeps one entry per delegate
-        // type, so the repeats add no new mapping.
-        appdomain.DelegateManager.RegisterDelegateConvertor<System.Threading.ThreadStart>((act) =>
-        {
-            return new System.Threading.ThreadStart(() =>
-            {
-                ((Action)act)();
-
-            });
-        });
-
         appdomain.DelegateManager.RegisterFunctionDelegate<System.Int32, System.String>();
         appdomain.DelegateManager.RegisterMethodDelegate<System.String, System.Object[]>();
         // Func returning Task, so scripts can pass a Task-producing callback.
@@ -232,16 +218,6 @@ public class DelegateConvertorGen
             });
         });
 
-        // This entry duplicates the string handler just above.
-        appdomain.DelegateManager.RegisterDelegateConvertor<GfxMyEventHandler<System.String>>((act) =>
-        {
-            return new GfxMyEventHandler<System.String>((arg) =>
-            {
-                ((Action<System.String>)act)(arg);
-
-            });
-        });
-
         appdomain.DelegateManager.RegisterDelegateConvertor<GfxMyEventHandler<UnityEngine.Vector3>>((act) =>
         {
             return new GfxMyEventHandler<UnityEngine.Vector3>((arg) =>
@@ -395,25 +371,6 @@ public class DelegateConvertorGen
             return new UIScrollView.OnDragNotification(() =>
             {
                 ((Action)act)();
-
-            });
-        });
-
-        // This entry and the one after it repeat the UI item mapping above.
-        appdomain.DelegateManager.RegisterDelegateConvertor<UILoadTask.OnLoadUIItemDelegate>((act) =>
-        {
-            return new UILoadTask.OnLoadUIItemDelegate((resItem, param1) =>
-            {
-                ((Action<UnityEngine.GameObject, System.Object>)act)(resItem, param1);
-
-            });
-        });
-
-        appdomain.DelegateManager.RegisterDelegateConvertor<UILoadTask.OnLoadUIItemDelegate>((act) =>
-        {
-            return new UILoadTask.OnLoadUIItemDelegate((resItem, param1) =>
-            {
-                ((Action<UnityEngine.GameObject, System.Object>)act)(resItem, param1);
 
             });
         });
@@ -647,16 +604,6 @@ public class DelegateConvertorGen
             });
         });
 
-        appdomain.DelegateManager.RegisterDelegateConvertor<SoulPowerMoveControl.SoulPowerDelegate>((act) =>
-        {
-            return new SoulPowerMoveControl.SoulPowerDelegate(() =>
-            {
-                ((Action)act)();
-
-            });
-        });
-
-        // This entry repeats the SoulPowerDelegate mapping just above.
         appdomain.DelegateManager.RegisterDelegateConvertor<SoulPowerMoveControl.SoulPowerDelegate>((act) =>
         {
             return new SoulPowerMoveControl.SoulPowerDelegate(() =>

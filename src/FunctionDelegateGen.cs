@@ -3,7 +3,6 @@ using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.CLR.TypeSystem;
-using ILRuntime.CLR.Method;
 using ILRuntime.Runtime;
 using UnityEngine;
 using AccurateRP;
@@ -18,8 +17,6 @@ public class FunctionDelegateGen
 {
     public static void Reg(ILRuntime.Runtime.Enviorment.AppDomain appdomain)
     {
-        appdomain.DelegateManager.RegisterFunctionDelegate<ILRuntime.Runtime.Intepreter.ILTypeInstance, ILRuntime.Runtime.Intepreter.ILTypeInstance, System.Int32>();
-        // This repeats the comparer shape on the line above.
         appdomain.DelegateManager.RegisterFunctionDelegate<ILRuntime.Runtime.Intepreter.ILTypeInstance, ILRuntime.Runtime.Intepreter.ILTypeInstance, System.Int32>();
         appdomain.DelegateManager.RegisterFunctionDelegate<ILRuntime.Runtime.Intepreter.ILTypeInstance, System.Boolean>();
         appdomain.DelegateManager.RegisterFunctionDelegate<UnityEngine.GameObject, UnityEngine.GameObject, System.Int32>();
