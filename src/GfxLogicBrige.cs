@@ -206,10 +206,10 @@ public class GfxLogicBrige
         return _nCodeVersion;
     }
 
-    private string _nClientVersion = "";
+    private string _strClientVersion = "";
     public string GetClientVersion()
     {
-        return _nClientVersion;
+        return _strClientVersion;
     }
 
     public void SetCodeVersion(string strCodeVersion)
@@ -222,9 +222,9 @@ public class GfxLogicBrige
         }
     }
 
-    public void SetClientVersion(string strCodeVersion)
+    public void SetClientVersion(string strClientVersion)
     {
-        _nClientVersion = strCodeVersion;
+        _strClientVersion = strClientVersion;
     }
 
     public void ShowTips(int nId)
@@ -290,7 +290,7 @@ public class GfxLogicBrige
 
     public string m_BatchSubVersion = "-99";
     private List<string> m_CacheLoad = new List<string>();
-    private List<string> m_CacheLoad1 = new List<string>();
+    private List<string> m_CacheLoadFail = new List<string>();
     public void WriteABName(string name)
     {
         // The file opens lazily in append mode on the first call and stays open.
@@ -323,9 +323,9 @@ public class GfxLogicBrige
                 streamFailWriter = new StreamWriter(PathConfig.LoadFailResFilePathSecond,true,Encoding.UTF8);
             }
         }
-        if(!m_CacheLoad1.Contains(name))
+        if(!m_CacheLoadFail.Contains(name))
         {
-            m_CacheLoad1.Add(name);
+            m_CacheLoadFail.Add(name);
             streamFailWriter.WriteLine(name);
             streamFailWriter.Flush();
         }

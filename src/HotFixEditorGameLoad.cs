@@ -17,13 +17,13 @@ public class HotFixEditorGameLoad : GameLoadBase
         }
 
 
-        byte[] bdbBuffer;
+        byte[] pdbBuffer;
         using (var streamHotFixPdb = new FileStream(_hotfixpdbPath, FileMode.Open))
         {
-            bdbBuffer = new byte[streamHotFixPdb.Length];
-            streamHotFixPdb.Read(bdbBuffer, 0, (int)streamHotFixPdb.Length);
+            pdbBuffer = new byte[streamHotFixPdb.Length];
+            streamHotFixPdb.Read(pdbBuffer, 0, (int)streamHotFixPdb.Length);
         }
 
-        LoadILRuntime(dllBuffer, bdbBuffer);
+        LoadILRuntime(dllBuffer, pdbBuffer);
     }
 }

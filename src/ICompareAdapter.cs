@@ -31,8 +31,8 @@ public class ICompareAdapter : global::ILRuntime.Runtime.Enviorment.CrossBinding
     {
         private global::ILRuntime.Runtime.Intepreter.ILTypeInstance instance;
         private global::ILRuntime.Runtime.Enviorment.AppDomain appdomain;
-        bool m_bCompareGot1 = false;
-        global::ILRuntime.CLR.Method.IMethod m_Compare1 = null;
+        bool m_bCompareGot = false;
+        global::ILRuntime.CLR.Method.IMethod m_Compare = null;
 
         public Adaptor() { }
 
@@ -70,18 +70,18 @@ public class ICompareAdapter : global::ILRuntime.Runtime.Enviorment.CrossBinding
         {
             // The flag records that the lookup has run, so a missing Compare is looked up only
             // once and the null result stays cached.
-            if (!m_bCompareGot1)
+            if (!m_bCompareGot)
             {
-                m_Compare1 = instance.Type.GetMethod("Compare", 1, false);
-                m_bCompareGot1 = true;
+                m_Compare = instance.Type.GetMethod("Compare", 1, false);
+                m_bCompareGot = true;
             }
             // If the type has no one-argument Compare, every call returns -1, so this object
             // always ranks before the other.
-            if (m_Compare1 != null)
+            if (m_Compare != null)
             {
                 // The script method must return an int, because this unboxing cast throws on any
                 // other return type.
-                return (int)appdomain.Invoke(m_Compare1, instance, other);
+                return (int)appdomain.Invoke(m_Compare, instance, other);
             }
             else
                 return -1;

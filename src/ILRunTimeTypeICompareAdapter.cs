@@ -32,7 +32,7 @@ public class ILRunTimeTypeICompareAdapter : global::ILRuntime.Runtime.Enviorment
     {
         private global::ILRuntime.Runtime.Intepreter.ILTypeInstance instance;
         private global::ILRuntime.Runtime.Enviorment.AppDomain appdomain;
-        global::ILRuntime.CLR.Method.IMethod m_Compare1 = null;
+        global::ILRuntime.CLR.Method.IMethod m_Compare = null;
 
         public Adaptor() { }
 
@@ -72,15 +72,15 @@ public class ILRunTimeTypeICompareAdapter : global::ILRuntime.Runtime.Enviorment
         {
             // The null field also marks "not yet looked up". If the script type has no
             // two-argument Compare, the lookup runs again on every call.
-            if (m_Compare1 == null)
+            if (m_Compare == null)
             {
-                m_Compare1 = instance.Type.GetMethod("Compare", 2, false);
+                m_Compare = instance.Type.GetMethod("Compare", 2, false);
             }
             // If that method is missing, every pair compares equal (0), so the order is left to
             // whichever sort is in use.
-            if (m_Compare1 != null)
+            if (m_Compare != null)
             {
-                return (int)appdomain.Invoke(m_Compare1, instance, x, y);
+                return (int)appdomain.Invoke(m_Compare, instance, x, y);
             }
             else
                 return 0;
