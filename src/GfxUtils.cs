@@ -13,7 +13,7 @@ public static class GfxUtils
     public static Vector3 GetAdapterScale()
     {
         Vector3 scale = Vector3.one;
-        float screenAspect = (float)Screen.width / (float)Screen.height;
+        float screenAspect = (float)Screen.width / Screen.height;
         if (screenAspect > ADAPTER_ASPECT)
         {
             scale.x = screenAspect / ADAPTER_ASPECT;
