@@ -57,7 +57,7 @@ public class BitOperator
 		
 		if(bFlag == true)
 		{
-			nValue |= (int)(1 << iIndex);
+			nValue |= (1 << iIndex);
 		}
 		else
 		{

@@ -24,12 +24,12 @@ public class SceneLogic : MonoBehaviour {
 		{
 			camera.backgroundColor = Color.black;
 			camera.allowHDR = true;
-			// Each &= ~(1 << n) clears one layer bit (5, 18, 26, 8), hiding that layer and keeping
-			// every other layer as set.
-			camera.cullingMask &= ~(1 << 5);
-			camera.cullingMask &= ~(1 << 18);
-			camera.cullingMask &= ~(1 << 26);
-			camera.cullingMask &= ~(1 << 8);
+			// Each &= ~(1 << n) clears one layer bit, hiding that layer and keeping every other
+			// layer as set.
+			camera.cullingMask &= ~(1 << BGGameConst.LAY_IDX_UI);
+			camera.cullingMask &= ~(1 << BGGameConst.LAY_IDX_UIswipe);
+			camera.cullingMask &= ~(1 << BGGameConst.LAY_IDX_ArtifactBg);
+			camera.cullingMask &= ~(1 << BGGameConst.LAY_IDX_JoyStick);
 		}
 
 		// Assigned before the start event fires, so handlers run with SceneLogic already set.

@@ -509,40 +509,40 @@ public class ServerTimeHelper
     /// "MmSSs" or "Ss". Exactly 3600 is not &gt; 1 and gives "60m00s"; exactly 86400 gives
     /// "24h00m".
     /// </summary>
-    public string FormatTime(double m_fResidueTime)
+    public string FormatTime(double fResidueTime)
     {
         string prefix = "";
-        double timeHour = m_fResidueTime / 3600.0f;
+        double timeHour = fResidueTime / 3600.0f;
         if (timeHour > 24.0f)
         {
             prefix = ((int)timeHour) + "h";
         }
         else if (timeHour > 1.0f)
         {
-            int _time = (int)(m_fResidueTime / 60f);
-            int time = _time / 60;
-            int time2 = _time % 60;
-            if (time > 0)
+            int nTotalMinutes = (int)(fResidueTime / 60f);
+            int nHours = nTotalMinutes / 60;
+            int nMinutes = nTotalMinutes % 60;
+            if (nHours > 0)
             {
-                prefix += time + "h" + (time2 > 9 ? time2 + "m" : "0" + time2 + "m");
+                prefix += nHours + "h" + (nMinutes > 9 ? nMinutes + "m" : "0" + nMinutes + "m");
             }
             else
             {
-                prefix += time2 + "m";
+                prefix += nMinutes + "m";
             }
         }
         else
         {
-            int _time = (int)m_fResidueTime;
-            int time = _time / 60;
-            int time2 = _time % 60;
-            if (time > 0)
+            int nTotalSeconds = (int)fResidueTime;
+            int nMinutes = nTotalSeconds / 60;
+            int nSeconds = nTotalSeconds % 60;
+            if (nMinutes > 0)
             {
-                prefix += time + "m" + (time2 > 9 ? time2 + "s" : "0" + time2 + "s");
+                prefix += nMinutes + "m" + (nSeconds > 9 ? nSeconds + "s" : "0" + nSeconds + "s");
             }
             else
             {
-                prefix += "" + time2 + "s";
+                prefix += "" + nSeconds + "s";
             }
         }
         return prefix;

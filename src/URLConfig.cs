@@ -26,11 +26,11 @@ public class PatchCfg
 public class URLConfig
 {
     //CDN地址
-    private const string m_CDNURL_1 = "https://cdn.example/gameres";
+    private const string m_CDNURL = "https://cdn.example/gameres";
 
     public string GetCDNURL()
     {
-        return m_CDNURL_1;
+        return m_CDNURL;
     }
 
     //global single
@@ -93,18 +93,18 @@ public class URLConfig
         string strURL = "";
         if (m_prefixPlatform.Contains("android"))
         {
-            strURL = "https://cdn.example/gameres" + "/Formal" + "/yyb" + m_ServerListURL;
+            strURL = m_CDNURL + "/Formal" + "/yyb" + m_ServerListURL;
         }
         else
         {
-            strURL = "https://cdn.example/gameres" + "/Formal" + "/android" + m_ServerListURL;
+            strURL = m_CDNURL + "/Formal" + "/android" + m_ServerListURL;
         }
         return strURL;
     }
 
     public string GetXingHunServerListURL()
     {
-       return "https://cdn.example/gameres" + "/Formal" + "/xinghun" + m_ServerListURL;
+       return m_CDNURL + "/Formal" + "/xinghun" + m_ServerListURL;
     }
 
     public string GetTiShenSvrURL(string version)
@@ -119,28 +119,28 @@ public class URLConfig
         || strURL.StartsWith(Instance.NoticesURL)
         || strURL.StartsWith(Instance.SvrLstURL);
     }
-    private string GetURLWithoutPlatform(string strURL, bool widthChannel)
+    private string GetURLWithoutPlatform(string strURL, bool withChannel)
     {
-        if (widthChannel)
+        if (withChannel)
         {
             if (EnvUtils.IsDEVELOPMENT_BUILD() || EnvUtils.IsUnity_Editor())
             {
-                return "https://cdn.example/gameres" + "/Formal" + "/dev" + "/" + ChanConnector.GetChannelId() + strURL; //测试服
+                return m_CDNURL + "/Formal" + "/dev" + "/" + ChanConnector.GetChannelId() + strURL; //测试服
             }
             else
             {
-                return "https://cdn.example/gameres" + "/Formal" + "/multi" + "/" + ChanConnector.GetChannelId() + strURL; //这是正式服 支持渠道
+                return m_CDNURL + "/Formal" + "/multi" + "/" + ChanConnector.GetChannelId() + strURL; //这是正式服 支持渠道
             }
         }
         else
         {
             if (EnvUtils.IsDEVELOPMENT_BUILD() || EnvUtils.IsUnity_Editor())
             {
-                return "https://cdn.example/gameres" + "/Formal" + "/dev" + strURL; //测试服
+                return m_CDNURL + "/Formal" + "/dev" + strURL; //测试服
             }
             else
             {
-                return "https://cdn.example/gameres" + "/Formal" + "/multi" + strURL; //这是正式服 不支持渠道
+                return m_CDNURL + "/Formal" + "/multi" + strURL; //这是正式服 不支持渠道
             }
         }
     }
@@ -163,7 +163,7 @@ public class URLConfig
         else
             strPath += "/android";
 
-        return m_CDNURL_1 + strPath + "/" + PathConfig.PatchRoute + "/" + strURL;
+        return m_CDNURL + strPath + "/" + PathConfig.PatchRoute + "/" + strURL;
     }
 
     public string GetPatchPathURL(string strURL)
@@ -184,29 +184,29 @@ public class URLConfig
         else
             strPath += "/android";
 
-        return m_CDNURL_1 + strPath + "/" + strURL;
+        return m_CDNURL + strPath + "/" + strURL;
     }
 
-    public string GetURLCDN(string strURL, bool widthChannel = false)
+    public string GetURLCDN(string strURL, bool withChannel = false)
     {
         if (IsUrlWithPlatform(strURL))
         {
-            return GetURLWithoutPlatform(strURL, widthChannel);
+            return GetURLWithoutPlatform(strURL, withChannel);
         }
         else
         {
-            if (widthChannel)
+            if (withChannel)
             {
-                return "https://cdn.example/gameres" + m_prefixPlatform + "/" + ChanConnector.GetChannelId() + strURL;
+                return m_CDNURL + m_prefixPlatform + "/" + ChanConnector.GetChannelId() + strURL;
             }
             else
             {
-                return "https://cdn.example/gameres" + m_prefixPlatform + strURL;
+                return m_CDNURL + m_prefixPlatform + strURL;
             }
         }
     }
 
-    public static string CDN_ORGIN { get { return m_CDNURL_1; } }
+    public static string CDN_ORGIN { get { return m_CDNURL; } }
 
     public string GetClientCfgURL()
     {

@@ -494,7 +494,7 @@ namespace Shark
             int id = (m_bufData[0] << 8 | m_bufData[1]);
             try
             {
-                object msg = ProtoNetSerializeHelper.Decode(m_bufData, (int)im.LengthBytes);
+                object msg = ProtoNetSerializeHelper.Decode(m_bufData, im.LengthBytes);
                 if (msg != null && act != null)
                 {
                     act.Invoke(msg);
