@@ -176,13 +176,13 @@ public class ProUIButton : UIWidgetContainer
 			{
 				return false;
 			}
-			Collider component = base.gameObject.GetComponent<Collider>();
-			if (component && component.enabled)
+			Collider col = base.gameObject.GetComponent<Collider>();
+			if (col && col.enabled)
 			{
 				return true;
 			}
-			Collider2D component2 = base.GetComponent<Collider2D>();
-			return component2 && component2.enabled;
+			Collider2D col2D = base.GetComponent<Collider2D>();
+			return col2D && col2D.enabled;
 		}
 		set
 		{
@@ -192,100 +192,100 @@ public class ProUIButton : UIWidgetContainer
 			}
 			// A 3D Collider takes priority. Only when no collider of either kind exists does this
 			// toggle the component itself.
-			Collider component = base.gameObject.GetComponent<Collider>();
-			if (component != null)
+			Collider col = base.gameObject.GetComponent<Collider>();
+			if (col != null)
 			{
-				component.enabled = value;
+				col.enabled = value;
 				// Every ProUIButton on the GameObject is restyled, but with this instance's sprite
 				// names and colours.
-				ProUIButton[] components = base.GetComponents<ProUIButton>();
-				foreach (ProUIButton proUIButton in components)
+				ProUIButton[] buttons = base.GetComponents<ProUIButton>();
+				foreach (ProUIButton button in buttons)
 				{
 					if (value)
 					{
-						if (proUIButton.proState != ProUIButton.State.Normal)
+						if (button.proState != ProUIButton.State.Normal)
 						{
-							proUIButton.proState = ProUIButton.State.Normal;
+							button.proState = ProUIButton.State.Normal;
 						}
-						if (proUIButton.mSprite != null)
+						if (button.mSprite != null)
 						{
-							proUIButton.SetSprite(this.mNormalSprite, ProUIButton.State.Normal);
+							button.SetSprite(this.mNormalSprite, ProUIButton.State.Normal);
 						}
-						else if (proUIButton.mSprite2D != null)
+						else if (button.mSprite2D != null)
 						{
-							proUIButton.SetSprite(this.mNormalSprite2D);
+							button.SetSprite(this.mNormalSprite2D);
 						}
-						if (proUIButton.controlLabelColor)
+						if (button.controlLabelColor)
 						{
-							proUIButton.SetLabel(this.mNormalLabel);
+							button.SetLabel(this.mNormalLabel);
 						}
 					}
 					else
 					{
-						if (proUIButton.proState != ProUIButton.State.Disabled)
+						if (button.proState != ProUIButton.State.Disabled)
 						{
-							proUIButton.proState = ProUIButton.State.Disabled;
+							button.proState = ProUIButton.State.Disabled;
 						}
-						if (proUIButton.mSprite != null)
+						if (button.mSprite != null)
 						{
-							proUIButton.SetSprite(this.disabledSprite, ProUIButton.State.Disabled);
+							button.SetSprite(this.disabledSprite, ProUIButton.State.Disabled);
 						}
-						else if (proUIButton.mSprite2D != null)
+						else if (button.mSprite2D != null)
 						{
-							proUIButton.SetSprite(this.disabledSprite2D);
+							button.SetSprite(this.disabledSprite2D);
 						}
-						if (proUIButton.controlLabelColor)
+						if (button.controlLabelColor)
 						{
-							proUIButton.SetLabel(this.disabledLabel);
+							button.SetLabel(this.disabledLabel);
 						}
 					}
 				}
 			}
 			else
 			{
-				Collider2D component2 = base.GetComponent<Collider2D>();
-				if (component2 != null)
+				Collider2D col2D = base.GetComponent<Collider2D>();
+				if (col2D != null)
 				{
-					component2.enabled = value;
-					ProUIButton[] components2 = base.GetComponents<ProUIButton>();
-					foreach (ProUIButton proUIButton2 in components2)
+					col2D.enabled = value;
+					ProUIButton[] buttons = base.GetComponents<ProUIButton>();
+					foreach (ProUIButton button in buttons)
 					{
 						if (value)
 						{
-							if (proUIButton2.proState != ProUIButton.State.Normal)
+							if (button.proState != ProUIButton.State.Normal)
 							{
-								proUIButton2.proState = ProUIButton.State.Normal;
+								button.proState = ProUIButton.State.Normal;
 							}
-							if (proUIButton2.mSprite != null)
+							if (button.mSprite != null)
 							{
-								proUIButton2.SetSprite(this.mNormalSprite, ProUIButton.State.Normal);
+								button.SetSprite(this.mNormalSprite, ProUIButton.State.Normal);
 							}
-							else if (proUIButton2.mSprite2D != null)
+							else if (button.mSprite2D != null)
 							{
-								proUIButton2.SetSprite(this.mNormalSprite2D);
+								button.SetSprite(this.mNormalSprite2D);
 							}
-							if (proUIButton2.controlLabelColor)
+							if (button.controlLabelColor)
 							{
-								proUIButton2.SetLabel(this.mNormalLabel);
+								button.SetLabel(this.mNormalLabel);
 							}
 						}
 						else
 						{
-							if (proUIButton2.proState != ProUIButton.State.Disabled)
+							if (button.proState != ProUIButton.State.Disabled)
 							{
-								proUIButton2.proState = ProUIButton.State.Disabled;
+								button.proState = ProUIButton.State.Disabled;
 							}
-							if (proUIButton2.mSprite != null)
+							if (button.mSprite != null)
 							{
-								proUIButton2.SetSprite(this.disabledSprite, ProUIButton.State.Disabled);
+								button.SetSprite(this.disabledSprite, ProUIButton.State.Disabled);
 							}
-							else if (proUIButton2.mSprite2D != null)
+							else if (button.mSprite2D != null)
 							{
-								proUIButton2.SetSprite(this.disabledSprite2D);
+								button.SetSprite(this.disabledSprite2D);
 							}
-							if (proUIButton2.controlLabelColor)
+							if (button.controlLabelColor)
 							{
-								proUIButton2.SetLabel(this.disabledLabel);
+								button.SetLabel(this.disabledLabel);
 							}
 						}
 					}

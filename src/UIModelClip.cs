@@ -24,8 +24,8 @@ public class UIModelClip : MonoBehaviour
 
 	private void Start()
 	{
-		this.m_Width = (float)Screen.width;
-		this.m_Height = (float)Screen.height;
+		this.m_Width = Screen.width;
+		this.m_Height = Screen.height;
 		this.m_prop = new MaterialPropertyBlock();
 		this.m_WaitTime = 0.15f;
 		this.m_StartPos = base.gameObject.transform.localPosition;
@@ -65,19 +65,18 @@ public class UIModelClip : MonoBehaviour
 		{
 			return;
 		}
-		Vector4 vector = this.CalcClipArea();
-		Component[] componentsInChildren = base.GetComponentsInChildren<Renderer>();
-		Vector4 vector2 = Vector4.zero;
-		Component[] array = componentsInChildren;
+		Vector4 clipArea = this.CalcClipArea();
+		Renderer[] renderers = base.GetComponentsInChildren<Renderer>();
+		Vector4 selfClip = Vector4.zero;
 		int i = 0;
-		int num = array.Length;
-		while (i < num)
+		int count = renderers.Length;
+		while (i < count)
 		{
-			Renderer renderer = (Renderer)array[i];
-			vector2 = this.CalcClipSelf(renderer.transform);
+			Renderer renderer = renderers[i];
+			selfClip = this.CalcClipSelf(renderer.transform);
 			renderer.GetPropertyBlock(this.m_prop);
-			this.m_prop.SetVector("_Clip", vector);
-			this.m_prop.SetVector("_SelfClip", vector2);
+			this.m_prop.SetVector("_Clip", clipArea);
+			this.m_prop.SetVector("_SelfClip", selfClip);
 			renderer.SetPropertyBlock(this.m_prop);
 			i++;
 		}
@@ -88,43 +87,43 @@ public class UIModelClip : MonoBehaviour
 		Vector4 finalClipRegion = this.m_Panel.finalClipRegion;
 		// finalClipRegion is centre (x,y) and size (z,w); this turns it into min/max corners, e.g.
 		// centre (0,0), size (400,300) gives (-200,-150,200,150).
-		Vector4 vector = new Vector4
+		Vector4 corners = new Vector4
 		{
 			x = finalClipRegion.x - finalClipRegion.z / 2f,
 			y = finalClipRegion.y - finalClipRegion.w / 2f,
 			z = finalClipRegion.x + finalClipRegion.z / 2f,
 			w = finalClipRegion.y + finalClipRegion.w / 2f
 		};
-		UIRoot uIRoot = UIRoot.list[0];
-		Vector3 vector2 = this.m_Panel.transform.position - uIRoot.transform.position;
+		UIRoot root = UIRoot.list[0];
+		Vector3 panelPos = this.m_Panel.transform.position - root.transform.position;
 		// Converts pixels to world units: with activeHeight 720, 360 pixels become 1.0.
-		float num = 2f / uIRoot.activeHeight;
+		float fScale = 2f / root.activeHeight;
 		return new Vector4
 		{
-			x = vector2.x + vector.x * num,
-			y = vector2.y + vector.y * num,
-			z = vector2.x + vector.z * num,
-			w = vector2.y + vector.w * num
+			x = panelPos.x + corners.x * fScale,
+			y = panelPos.y + corners.y * fScale,
+			z = panelPos.x + corners.z * fScale,
+			w = panelPos.y + corners.w * fScale
 		};
 	}
 
 	private Vector4 CalcClipSelf(Transform tran)
 	{
-		UIRoot uIRoot = UIRoot.list[0];
-		Vector3 vector = tran.position - uIRoot.transform.position;
+		UIRoot root = UIRoot.list[0];
+		Vector3 pos = tran.position - root.transform.position;
 		// Uses the screen size taken in Start, so later resolution changes are not seen here.
-		float num = this.m_Width / this.m_Height;
+		float aspect = this.m_Width / this.m_Height;
 		// Aspect is capped at 16:9, so wider screens do not widen the limits further.
-		if (num > 1.77777779f)
+		if (aspect > 1.77777779f)
 		{
-			num = 1.77777779f;
+			aspect = 1.77777779f;
 		}
 		return new Vector4
 		{
-			x = vector.x + this.m_Limit.x * num,
-			z = vector.x + this.m_Limit.z * num,
-			y = vector.y + this.m_Limit.y * num,
-			w = vector.y + this.m_Limit.w * num
+			x = pos.x + this.m_Limit.x * aspect,
+			z = pos.x + this.m_Limit.z * aspect,
+			y = pos.y + this.m_Limit.y * aspect,
+			w = pos.y + this.m_Limit.w * aspect
 		};
 	}
 }

@@ -76,15 +76,15 @@ public class UIPageControl : MonoBehaviour
 
 	public void RefreshRedPoint()
 	{
-		bool flag = false;
+		bool bShow = false;
 		if (this.m_canShowRedPoint != null)
 		{
-			flag = this.m_canShowRedPoint();
+			bShow = this.m_canShowRedPoint();
 		}
 		// RedPoint must be assigned; without a delegate the dot is hidden.
-		if (flag != this.RedPoint.activeSelf)
+		if (bShow != this.RedPoint.activeSelf)
 		{
-			this.RedPoint.SetActive(flag);
+			this.RedPoint.SetActive(bShow);
 		}
 	}
 
