@@ -1226,7 +1226,9 @@ public class CameraLogic : MonoBehaviour
 
     private int GetSceneColliderLayerMask()
     {
-        return 65241600;
+        return (1 << BGGameConst.LAY_IDX_Terrain)
+            | (1 << BGGameConst.LAY_IDX_SceneDetailNear) | (1 << BGGameConst.LAY_IDX_SceneDetailMedium) | (1 << BGGameConst.LAY_IDX_SceneDetailNearFar)
+            | (1 << BGGameConst.LAY_IDX_Scene) | (1 << BGGameConst.LAY_IDX_SceneLayer_Mask1) | (1 << BGGameConst.LAY_IDX_SceneLayer_Mask2) | (1 << BGGameConst.LAY_IDX_SceneLayer_Mask3) | (1 << BGGameConst.LAY_IDX_SceneLayer_Shadow);
     }
 
     /// <summary>
@@ -2091,11 +2093,11 @@ public class CameraLogic : MonoBehaviour
         //设置场景模型不可见
         lmCamMask = mCamera.cullingMask;
         m_MainCamOriginField = mCamera.fieldOfView;
-        mCamera.cullingMask &= ~(1 << 0);
-        mCamera.cullingMask &= ~(1 << 10);
-        mCamera.cullingMask &= ~(1 << 11); 
-        mCamera.cullingMask &= ~(1 << 14);
-        mCamera.cullingMask &= ~(1 << 28);
+        mCamera.cullingMask &= ~(1 << BGGameConst.LAY_IDX_Default);
+        mCamera.cullingMask &= ~(1 << BGGameConst.LAY_IDX_LogicObj);
+        mCamera.cullingMask &= ~(1 << BGGameConst.LAY_IDX_MainPlayer);
+        mCamera.cullingMask &= ~(1 << BGGameConst.LAY_IDX_Npc);
+        mCamera.cullingMask &= ~(1 << BGGameConst.LAY_IDX_NoBlurLayer);
 
         mCamera.fieldOfView = 50;
 
@@ -2114,11 +2116,11 @@ public class CameraLogic : MonoBehaviour
 
         SetTarget(GetMainPlayer().transform);
 
-        mCamera.cullingMask |= (1 << 0);
-        mCamera.cullingMask |= (1 << 10);
-        mCamera.cullingMask |= (1 << 11);
-        mCamera.cullingMask |= (1 << 14);
-        mCamera.cullingMask |= (1 << 28);
+        mCamera.cullingMask |= (1 << BGGameConst.LAY_IDX_Default);
+        mCamera.cullingMask |= (1 << BGGameConst.LAY_IDX_LogicObj);
+        mCamera.cullingMask |= (1 << BGGameConst.LAY_IDX_MainPlayer);
+        mCamera.cullingMask |= (1 << BGGameConst.LAY_IDX_Npc);
+        mCamera.cullingMask |= (1 << BGGameConst.LAY_IDX_NoBlurLayer);
 
         if (m_MainCamOriginField != -1.0f)
         {
@@ -2204,7 +2206,7 @@ public class CameraLogic : MonoBehaviour
         blurCam.clearFlags = CameraClearFlags.Depth;
         blurCam.depth = mCamera.depth + 1;
         blurCam.fieldOfView = mCamera.fieldOfView;
-        blurCam.cullingMask = 1 << 28;
+        blurCam.cullingMask = 1 << BGGameConst.LAY_IDX_NoBlurLayer;
     }
 
     //主角重登录时需要（当出现卡住或者其他问题时）

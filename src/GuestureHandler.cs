@@ -84,7 +84,7 @@ public class GuestureHandler : MonoBehaviour {
 
             Ray mouseRay = UICamera.mainCamera.ScreenPointToRay(gesture.StartPosition);
             RaycastHit[] raycastHit = Physics.RaycastAll(mouseRay, 100.0f,
-                                                        (1 << 5) | (1 << 8) | (1 << 20));
+                                                        (1 << BGGameConst.LAY_IDX_UI) | (1 << BGGameConst.LAY_IDX_JoyStick) | (1 << 20));
             for (int i = 0; i < raycastHit.Length; ++i)
             {
                 if (GfxUtils.IsHitVisibal(raycastHit[i].point, raycastHit[i].collider.gameObject))
@@ -275,7 +275,7 @@ public class GuestureHandler : MonoBehaviour {
 
         for (int i = 0; i < raycastHit.Length; ++i)
         {
-            if (raycastHit[i].collider.gameObject.layer == 5 || raycastHit[i].collider.gameObject.layer == 20)
+            if (raycastHit[i].collider.gameObject.layer == BGGameConst.LAY_IDX_UI || raycastHit[i].collider.gameObject.layer == 20)
             {
                 GameObject goHitTarget = raycastHit[i].collider.gameObject;
                 UIWidget uiPanel = goHitTarget.GetComponent<UIWidget>();
@@ -286,7 +286,7 @@ public class GuestureHandler : MonoBehaviour {
                     return;
                 }
             }
-            else if (raycastHit[i].collider.gameObject.layer == 8)
+            else if (raycastHit[i].collider.gameObject.layer == BGGameConst.LAY_IDX_JoyStick)
             {
                 m_isClickOnUILayer = true;
                 return;

@@ -57,12 +57,12 @@ public class JoyStickLogic : MonoBehaviour
     {
         m_Instance = this;
         InitAttr();
-        gameObject.layer = 8;
+        gameObject.layer = BGGameConst.LAY_IDX_JoyStick;
         List<Transform> subChilds = new List<Transform>();
         GfxUtils.GetComponentInChilds(this.transform, subChilds);
         for (int i = 0; i < subChilds.Count; ++i)
         {
-            subChilds[i].gameObject.layer = 8;
+            subChilds[i].gameObject.layer = BGGameConst.LAY_IDX_JoyStick;
         }
         if(GfxPlayerPrefsData.JoyStickSet == 0)
         {
@@ -147,14 +147,14 @@ public class JoyStickLogic : MonoBehaviour
 
     public void LateUpdate()
     {
-        if(gameObject.layer != 8)
+        if(gameObject.layer != BGGameConst.LAY_IDX_JoyStick)
         {
-            gameObject.layer = 8;
+            gameObject.layer = BGGameConst.LAY_IDX_JoyStick;
             List<Transform> subChilds = new List<Transform>();
             GfxUtils.GetComponentInChilds(this.transform, subChilds);
             for (int i = 0; i < subChilds.Count; ++i)
             {
-                subChilds[i].gameObject.layer = 8;
+                subChilds[i].gameObject.layer = BGGameConst.LAY_IDX_JoyStick;
             }            
         }
 
@@ -363,7 +363,7 @@ public class JoyStickLogic : MonoBehaviour
         for (int i = 0; i < raycastHits.Length; ++i)
         {
             GameObject goHitTarget = raycastHits[i].collider.gameObject;
-            if (goHitTarget.layer == 5)
+            if (goHitTarget.layer == BGGameConst.LAY_IDX_UI)
             {
                 if (GfxUtils.IsHitVisibal(raycastHits[i].point, goHitTarget))
                 {
@@ -382,7 +382,7 @@ public class JoyStickLogic : MonoBehaviour
                     depthGround = -1;
                     break;
                 }
-                else if (goHitTarget.layer == 8)
+                else if (goHitTarget.layer == BGGameConst.LAY_IDX_JoyStick)
                 {
                     depthGround = NGUITools.CalculateRaycastDepth(goHitTarget);
                     raycastHit = raycastHits[i];
